@@ -1,0 +1,26 @@
+using Quest.Shared.Localization;
+
+namespace Quest.Schema.MSSQL.Interfaces.Localization.DefineSubType
+{
+	public sealed class DefineSubTypeDescResNameLocalizer :
+		CachedLocalizer<int, string>
+	{
+		protected override string GetLocalizedItem(int value)
+		{
+			// Only bits 256 and 512 are kept, so a value of 768 (both set) or 0 (neither set)
+			// throws.
+			int id = value & 768;
+			switch(id)
+			{
+				case 256:
+					return Resources.DefineSubType.Descriptions.System;
+
+				case 512:
+					return Resources.DefineSubType.Descriptions.User;
+
+				default:
+					throw new System.ApplicationException("Wrong logical branch.");
+			}
+		}
+	}
+}
