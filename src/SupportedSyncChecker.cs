@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Declarations;
 using Quest.Schema.MSSQL.Interfaces.Divisors;
-using Conditions = Quest.Schema.MSSQL.Interfaces.Divisors.Divisors.Conditions;
 
 namespace Quest.Schema.MSSQL.Interfaces
 {
@@ -68,14 +67,14 @@ namespace Quest.Schema.MSSQL.Interfaces
 			// Each pair allows a sync when the source matches the first condition and the target
 			// matches the second; the pairs are alternatives, so adding a pair can only widen what
 			// is allowed.
-			ms_list.Add(new DivisorsPair(Conditions.ExceptAzure.Only8, Conditions.All.More8));
-			ms_list.Add(new DivisorsPair(Conditions.ExceptAzure.Only9, Conditions.All.More9));
-			ms_list.Add(new DivisorsPair(Conditions.ExceptAzure.Only10, Conditions.All.More9));
+			ms_list.Add(new DivisorsPair(Divisors.Divisors.Conditions.ExceptAzure.Only8, Divisors.Divisors.Conditions.All.More8));
+			ms_list.Add(new DivisorsPair(Divisors.Divisors.Conditions.ExceptAzure.Only9, Divisors.Divisors.Conditions.All.More9));
+			ms_list.Add(new DivisorsPair(Divisors.Divisors.Conditions.ExceptAzure.Only10, Divisors.Divisors.Conditions.All.More9));
 			// This is the only pair whose source condition comes from AllAzure rather than
 			// ExceptAzure, so it is the one that admits Azure sources.
-			ms_list.Add(new DivisorsPair(Conditions.AllAzure.More10, Conditions.All.More9));
-			ms_list.Add(new DivisorsPair(Conditions.ExceptAzure.Only10R2, Conditions.All.More9));
-			ms_list.Add(new DivisorsPair(Conditions.ExceptAzure.More11, Conditions.All.More9));
+			ms_list.Add(new DivisorsPair(Divisors.Divisors.Conditions.AllAzure.More10, Divisors.Divisors.Conditions.All.More9));
+			ms_list.Add(new DivisorsPair(Divisors.Divisors.Conditions.ExceptAzure.Only10R2, Divisors.Divisors.Conditions.All.More9));
+			ms_list.Add(new DivisorsPair(Divisors.Divisors.Conditions.ExceptAzure.More11, Divisors.Divisors.Conditions.All.More9));
 		}
 
 		public static bool Check(System.Version source, ServerEngineEditions sourceEdition, System.Version target, ServerEngineEditions targetEdition)

@@ -21,7 +21,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
 			{
 				// Each normalized value pairs a stable string key with its DependLoadTypes member
 				// and applies on every provider platform.
-				NoLimitation = ArrayDivisor<DependLoadTypes>.Create("NoLimitation", DependLoadTypes.None, ProviderPlatforms.All );
+				NoLimitation = ArrayDivisor<DependLoadTypes>.Create("NoLimitation", DependLoadTypes.NoLimitation, ProviderPlatforms.All );
 				WithoutSystem = ArrayDivisor<DependLoadTypes>.Create("WithoutSystem", DependLoadTypes.WithoutSystem, ProviderPlatforms.All );
 				WithoutParseBodies = ArrayDivisor<DependLoadTypes>.Create("WithoutParseBodies", DependLoadTypes.WithoutParseBodies, ProviderPlatforms.All );
 				WithoutSystemAndParseBodies = ArrayDivisor<DependLoadTypes>.Create("WithoutSystemAndParseBodies", DependLoadTypes.WithoutSystemAndParseBodies, ProviderPlatforms.All );

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Declarations;
-using Quest.Schema.Common.Interfaces.Declarations.Version;
 using Quest.Schema.MSSQL.Interfaces.Divisors;
 
 namespace Quest.Schema.MSSQL.Interfaces.Divisors

@@ -111,6 +111,8 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
                     return Express;
                 case ServerEngineEditions.SQLAzure:
                     return SQLAzure;
+                case ServerEngineEditions.SQLAzureFederation:
+                    return SQLAzureFederation;
                 default:
                     // Reached for any edition value without a case above.
                     throw new ApplicationException("Wrong logical branch.");

@@ -24,8 +24,8 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
 		/// </summary>
 		private LoadDivisorValues()
 		{
-			this.m_fullLoad = new DivisorValues<ArrayDivisor<SnapshotLoadTypes>>(ModelDivisors.SnapshotLoadTypeDivisors.NormalizedValues.FullLoad);
-			this.m_granularLoad = new DivisorValues<ArrayDivisor<SnapshotLoadTypes>>(ModelDivisors.SnapshotLoadTypeDivisors.NormalizedValues.GranularLoad);
+			this.m_fullLoad = new DivisorValues<ArrayDivisor<SnapshotLoadTypes>>(Common.Interfaces.Declarations.ModelDivisors.SnapshotLoadTypeDivisors.NormalizedValues.FullLoad);
+			this.m_granularLoad = new DivisorValues<ArrayDivisor<SnapshotLoadTypes>>(Common.Interfaces.Declarations.ModelDivisors.SnapshotLoadTypeDivisors.NormalizedValues.GranularLoad);
 
 			// List holds every full-load divisor followed by every granular-load divisor; this
 			// order comes from the two AddRange calls.

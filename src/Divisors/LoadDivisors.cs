@@ -26,7 +26,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
 		/// </summary>
 		public static TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> GetDivisor(this TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>> divisor)
 		{
-			return divisor.First.Value.GetDivisor(divisor.Second.First.Value);
+			return Divisors.GetDivisor(divisor.First.Value, divisor.Second.First.Value);
 		}
 	}
 }

@@ -16,11 +16,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
 
         private VersionDivisorValues()
         {
-            v8 = IntervalDivisor<Version>.Create("v8", new Version("8.0.0.0"), ProviderPlatforms.SQLServer);
-            v9 = IntervalDivisor<Version>.Create("v9", new Version("9.0.0.0"), ProviderPlatforms.SQLServer);
-            v10 = IntervalDivisor<Version>.Create("v10", new Version("10.0.0.0"), ProviderPlatforms.SQLServer);
-            v10R2 = IntervalDivisor<Version>.Create("v10R2", new Version("10.50.0.0"), ProviderPlatforms.SQLServer);
-            v11 = IntervalDivisor<Version>.Create("v11", new Version("11.0.0.0"), ProviderPlatforms.SQLServer);
+            v8 = IntervalDivisor<Version>.Create("v8", new Version("8.0.0.0"), ProviderPlatforms.MSSQL);
+            v9 = IntervalDivisor<Version>.Create("v9", new Version("9.0.0.0"), ProviderPlatforms.MSSQL);
+            v10 = IntervalDivisor<Version>.Create("v10", new Version("10.0.0.0"), ProviderPlatforms.MSSQL);
+            v10R2 = IntervalDivisor<Version>.Create("v10R2", new Version("10.50.0.0"), ProviderPlatforms.MSSQL);
+            v11 = IntervalDivisor<Version>.Create("v11", new Version("11.0.0.0"), ProviderPlatforms.MSSQL);
 
             // Order matters: entries run from v8 up to v11 in ascending version.
             m_list = new List<IntervalDivisor<Version>>(5) { v8, v9, v10, v10R2, v11 };
@@ -30,7 +30,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         /// Upper bound at major version 100, kept separate from the list so it is never returned by
         /// GetDivisor.
         /// </summary>
-        internal static readonly IntervalDivisor<Version> RightBorder = IntervalDivisor<Version>.Create("RightBorder", new Version("100.0.0.0"), ProviderPlatforms.SQLServer);
+        internal static readonly IntervalDivisor<Version> RightBorder = IntervalDivisor<Version>.Create("RightBorder", new Version("100.0.0.0"), ProviderPlatforms.MSSQL);
 
         public IntervalDivisor<Version> v8 { get; private set; }
         public IntervalDivisor<Version> v9 { get; private set; }
