@@ -7,7 +7,7 @@ namespace Quest.Schema.MSSQL.Interfaces.TreeView {
 		public static readonly TreeViewTemplates Templates = new DefaultTreeViewTemplatesMSSQL();
 
 		private DefaultTreeViewTemplatesMSSQL()
-			: base(ProviderPlatforms.Mssql,
+			: base(ProviderPlatforms.MSSQL,
 				new ResourceFileExtractor(".Defaults.TreeViewTemplates.")
 			)
 		{}

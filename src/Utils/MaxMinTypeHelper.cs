@@ -39,7 +39,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils
 					{
 						// For precision 5 the limit is -(10^5) + 1 = -99999; it only matches a
 						// boxed decimal.
-						decimal decimMinValue = Convert.ToDecimal(-Math.Pow(10, precision) + 1);
+						decimal decimMinValue = -PowerOfTen(precision) + 1;
 						return value.Equals(decimMinValue);
 					}
 			}
@@ -75,11 +75,24 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils
 					}
 					{
 						// For precision 5 the limit is 10^5 - 1 = 99999.
-						decimal decimMaxValue = Convert.ToDecimal(Math.Pow(10, precision) - 1);
+						decimal decimMaxValue = PowerOfTen(precision) - 1;
 						return value.Equals(decimMaxValue);
 					}
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// 10^precision in decimal, so the limits stay exact where a double would round.
+		/// </summary>
+		private static decimal PowerOfTen(int precision)
+		{
+			decimal result = 1;
+			for (int i = 0; i < precision; i++)
+			{
+				result *= 10;
+			}
+			return result;
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the host framework's ProviderPlatforms: the database platforms a back end serves.
 namespace Quest.Shared
 {
+    [System.Flags]
     public enum ProviderPlatforms
     {
         None = 0,

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Quest.Schema.Common.Interfaces;
-using Quest.Schema.Common.Interfaces.Query.Tree;
-using Quest.Schema.Common.Interfaces.Tree.Classes;
 using Quest.Schema.Common.Interfaces.Types;
-using Quest.Schema.MSSQL.Interfaces.Query.Tree;
-using Quest.Schema.MSSQL.Interfaces.Types;
 
 namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 {

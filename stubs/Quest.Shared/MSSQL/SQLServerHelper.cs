@@ -14,5 +14,21 @@ namespace Quest.Shared.MSSQL.Helper
             SQLAzure = 5,
             SQLAzureFederation = 255
         }
+
+        /// <summary>Quotes a name in brackets, doubling a closing bracket, as QUOTENAME does.</summary>
+        public static readonly NameEscapeResolver BrackedName = new BracketResolver();
+
+        public static string GetMultiName(params string[] names)
+        {
+            return string.Join(".", names);
+        }
+
+        private sealed class BracketResolver : NameEscapeResolver
+        {
+            public override string GetName(string name)
+            {
+                return "[" + name.Replace("]", "]]") + "]";
+            }
+        }
     }
 }
