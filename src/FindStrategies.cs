@@ -8,7 +8,6 @@ namespace Quest.Schema.MSSQL.Interfaces
 	using Quest.Schema.Common.Interfaces;
 	using Quest.Schema.Common.Interfaces.ObjectProperties.PropertyValues;
 	using Quest.Schema.Common.Interfaces.Tree.Search;
-	using Quest.Schema.MSSQL.Interfaces.ObjectLevels;
     #endregion
 
     /// <summary>

@@ -995,6 +995,8 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
                 case PermissionTypes.IMPERSONATE: return EnumValues.PermissionTypes_IMPERSONATE;
                 case PermissionTypes.TAKE_OWNERSHIP: return EnumValues.PermissionTypes_TAKE_OWNERSHIP;
                 case PermissionTypes.VIEW_DEFINITION: return EnumValues.PermissionTypes_VIEW_DEFINITION;
+                case PermissionTypes.ALTER_ANY_SERVER_ROLE: return EnumValues.PermissionTypes_ALTER_ANY_SERVER_ROLE;
+                case PermissionTypes.VIEW_ANY_ACTIVITY: return EnumValues.PermissionTypes_VIEW_ANY_ACTIVITY;
                     
                 default:
                     throw new NotSupportedException("Wrong logical branch.");

@@ -30,12 +30,13 @@ namespace Quest.Schema.MSSQL.Interfaces.Pair.Mapping
 
         private static MergeRowsMethodDelegate<TIndex> GetMergeMethod(MappingPropertyInfo value)
         {
-            // Only Dataspace, LOBDataSpace and FileGroups have a strategy; any other index, such
-            // as FilestreamDataspace, throws on first lookup.
+            // Only the registered dataspace properties and FileGroups have a strategy; any other
+            // index throws on first lookup.
             switch (value.Index)
             {
                 case MappingPropertyInfos.Indexes.Dataspace:
                 case MappingPropertyInfos.Indexes.LOBDataSpace:
+                case MappingPropertyInfos.Indexes.FilestreamDataspace:
                     return MergeRowsFileGroupMethod;
                 case MappingPropertyInfos.Indexes.FileGroups:
                     return MergeRowsPS_FileGroupsMethod;

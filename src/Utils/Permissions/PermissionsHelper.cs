@@ -50,7 +50,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Permissions
             Безопасность/Сведения о разрешениях SQL Server) 
             */
 
-            AddPermission(PermissionTypes.ALL, ObjectClasses.DATABASE, ObjectClasses.OBJECT);
+            AddPermission(PermissionTypes.ALL_PRIVILEGES, ObjectClasses.DATABASE, ObjectClasses.OBJECT);
             // Server-scoped permissions: SERVER is the only class, so it is trivially first.
             AddPermission(PermissionTypes.ADMINISTER_BULK_OPERATIONS, ObjectClasses.SERVER);
             AddPermission(PermissionTypes.ALTER_ANY_CONNECTION, ObjectClasses.SERVER);
@@ -102,7 +102,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Permissions
             AddPermission(PermissionTypes.BACKUP_DATABASE, ObjectClasses.DATABASE);
             AddPermission(PermissionTypes.BACKUP_LOG, ObjectClasses.DATABASE);
             AddPermission(PermissionTypes.CHECKPOINT, ObjectClasses.DATABASE);
-            AddPermission(PermissionTypes.CONNECT_REPLICA, ObjectClasses.DATABASE);
+            AddPermission(PermissionTypes.CONNECT_REPLICATION, ObjectClasses.DATABASE);
             AddPermission(PermissionTypes.CREATE_AGGREGATE, ObjectClasses.DATABASE);
             AddPermission(PermissionTypes.CREATE_ASSEMBLY, ObjectClasses.DATABASE);
             AddPermission(PermissionTypes.CREATE_ASYMMETRIC_KEY, ObjectClasses.DATABASE);
@@ -169,7 +169,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Permissions
             // On the database side IMPERSONATE applies to users only, so roles are excluded.
             permissionDescriptor.Classes[ObjectClasses.DATABASE_PRINCIPAL].Filter = ObjType.NamedArrays.USER;
 
-            permissionDescriptor = AddPermission(PermissionTypes.TAKE_OWNER, ObjectClasses.DATABASE, ObjectClasses.ENDPOINT, ObjectClasses.ASSEMBLY, ObjectClasses.ASYMMETRIC_KEY, ObjectClasses.CERTIFICATE, ObjectClasses.CONTRACT, ObjectClasses.FULLTEXT_CATALOG, ObjectClasses.MESSAGE_TYPE, ObjectClasses.OBJECT, ObjectClasses.REMOTE_SERVICE_BINDING, ObjectClasses.ROUTE, ObjectClasses.SCHEMA, ObjectClasses.SERVICE, ObjectClasses.SYMMETRIC_KEY, ObjectClasses.TYPE, ObjectClasses.XML_SCHEMA_COLLECTION, ObjectClasses.DATABASE_PRINCIPAL);
+            permissionDescriptor = AddPermission(PermissionTypes.TAKE_OWNERSHIP, ObjectClasses.DATABASE, ObjectClasses.ENDPOINT, ObjectClasses.ASSEMBLY, ObjectClasses.ASYMMETRIC_KEY, ObjectClasses.CERTIFICATE, ObjectClasses.CONTRACT, ObjectClasses.FULLTEXT_CATALOG, ObjectClasses.MESSAGE_TYPE, ObjectClasses.OBJECT, ObjectClasses.REMOTE_SERVICE_BINDING, ObjectClasses.ROUTE, ObjectClasses.SCHEMA, ObjectClasses.SERVICE, ObjectClasses.SYMMETRIC_KEY, ObjectClasses.TYPE, ObjectClasses.XML_SCHEMA_COLLECTION, ObjectClasses.DATABASE_PRINCIPAL);
             // TAKE_OWNER lists no SERVER_PRINCIPAL, and its database principals are limited to
             // roles.
             permissionDescriptor.Classes[ObjectClasses.DATABASE_PRINCIPAL].Filter = ObjType.NamedArrays.ROLE;

@@ -1,11 +1,14 @@
 // Stand-in for the host framework's search levels: the path of an object in the model tree.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Quest.Shared.Serialization;
 
 namespace Quest.Schema.Common.Interfaces.Tree.Search
 {
     /// <summary>A reference to an object: a path of levels, or a link.</summary>
+    [SerializableFormatter(typeof(Formatter))]
     public abstract class SearchLevels
     {
         private static Func<int, string> ms_typeNameResolver = code => code.ToString("X8");
@@ -31,6 +34,73 @@ namespace Quest.Schema.Common.Interfaces.Tree.Search
         protected static string ResolveBeginTreeLevel(byte level)
         {
             return ms_beginTreeLevelResolver(level);
+        }
+
+        /// <summary>A kind byte (0 a path of names, 1 a link), then the reference.</summary>
+        private sealed class Formatter : ClassFormatter<SearchLevels>
+        {
+            private readonly Formatter<SearchLevels<string>> m_levels = Formatters.GetFormatter<SearchLevels<string>>();
+
+            protected override void SerializeNotNullTo(SearchLevels value, BinaryWriter writer)
+            {
+                SearchLink link = value as SearchLink;
+                writer.Write((byte)(link == null ? 0 : 1));
+                if (link == null)
+                    m_levels.SerializeTo((SearchLevels<string>)value, writer);
+                else
+                {
+                    writer.Write(link.Link.LinkId);
+                    writer.Write(link.LastLevelTypeIndex);
+                }
+            }
+
+            protected override SearchLevels DeserializeNotNullFrom(BinaryReader reader)
+            {
+                if (reader.ReadByte() == 0)
+                    return m_levels.DeserializeFrom(reader);
+                int linkId = reader.ReadInt32();
+                return new SearchLink(linkId, reader.ReadInt32());
+            }
+        }
+    }
+
+    /// <summary>A reference to an object by the id of a link, where no path is known.</summary>
+    public sealed class SearchLink : SearchLevels
+    {
+        private readonly int m_typeIndex;
+
+        public SearchLink(int linkId, int typeIndex)
+        {
+            Link = new LinkInfo(linkId);
+            m_typeIndex = typeIndex;
+        }
+
+        public LinkInfo Link { get; private set; }
+
+        public override int LastLevelTypeIndex
+        {
+            get { return m_typeIndex; }
+        }
+
+        public override bool Equals(object obj)
+        {
+            SearchLink other = obj as SearchLink;
+            return other != null && other.Link.LinkId == Link.LinkId && other.m_typeIndex == m_typeIndex;
+        }
+
+        public override int GetHashCode()
+        {
+            return Link.LinkId;
+        }
+
+        public sealed class LinkInfo
+        {
+            public LinkInfo(int linkId)
+            {
+                LinkId = linkId;
+            }
+
+            public int LinkId { get; private set; }
         }
     }
 
@@ -67,6 +137,7 @@ namespace Quest.Schema.Common.Interfaces.Tree.Search
     }
 
     /// <summary>The levels of an object's path, from the tree level of the first one down.</summary>
+    [SerializableFormatter(typeof(SearchLevels<>.Formatter))]
     public class SearchLevels<T> : SearchLevels
     {
         public static readonly SearchLevels<T> Empty = new SearchLevels<T>(0);
@@ -135,6 +206,35 @@ namespace Quest.Schema.Common.Interfaces.Tree.Search
         public override int GetHashCode()
         {
             return m_levels.Count == 0 ? BeginTreeLevel : LastLevel.GetHashCode();
+        }
+
+        private sealed class Formatter : ClassFormatter<SearchLevels<T>>
+        {
+            private readonly Formatter<T> m_index = Formatters.GetFormatter<T>();
+
+            protected override void SerializeNotNullTo(SearchLevels<T> value, BinaryWriter writer)
+            {
+                writer.Write(value.BeginTreeLevel);
+                writer.Write(value.Count);
+                foreach (SearchLevel<T> level in value.m_levels)
+                {
+                    m_index.SerializeTo(level.Index, writer);
+                    writer.Write(level.TypeIndex);
+                    writer.Write(level.IsDefaultIndex);
+                }
+            }
+
+            protected override SearchLevels<T> DeserializeNotNullFrom(BinaryReader reader)
+            {
+                SearchLevels<T> value = new SearchLevels<T>(reader.ReadByte());
+                for (int i = reader.ReadInt32(); i > 0; i--)
+                {
+                    T index = m_index.DeserializeFrom(reader);
+                    int typeIndex = reader.ReadInt32();
+                    value.Add(new SearchLevel<T>(index, typeIndex, reader.ReadBoolean()));
+                }
+                return value;
+            }
         }
 
         public override string ToString()

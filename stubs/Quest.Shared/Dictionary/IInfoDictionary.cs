@@ -84,29 +84,34 @@ namespace Quest.Shared.Dictionary
         }
     }
 
-    /// <summary>An info that registers itself in its dictionary under its index.</summary>
-    public abstract class InfoBase<TKey, TInfo> where TInfo : InfoBase<TKey, TInfo>
+    public class NamedIndex<TKey>
     {
-        protected InfoBase(TKey index, InfoDictionaryBase<TKey, TInfo> dictionary, params string[] names)
+        public NamedIndex(TKey index, string name)
         {
             Index = index;
-            Names = names;
-            if (dictionary != null)
-                dictionary.Add(index, (TInfo)this);
+            Name = name;
         }
 
         public TKey Index { get; private set; }
 
-        public string[] Names { get; private set; }
-
-        public string Name
-        {
-            get { return Names[0]; }
-        }
+        public string Name { get; private set; }
 
         public override string ToString()
         {
             return Name;
         }
+    }
+
+    /// <summary>An info that registers itself in its dictionary under its index.</summary>
+    public abstract class InfoBase<TKey, TInfo> : NamedIndex<TKey> where TInfo : InfoBase<TKey, TInfo>
+    {
+        protected InfoBase(TKey index, InfoDictionaryBase<TKey, TInfo> dictionary, params string[] names) : base(index, names[0])
+        {
+            Names = names;
+            if (dictionary != null)
+                dictionary.Add(index, (TInfo)this);
+        }
+
+        public string[] Names { get; private set; }
     }
 }

@@ -2312,6 +2312,15 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Resources.Enums {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to ALTER ANY SERVER ROLE.
+        /// </summary>
+        internal static string PermissionTypes_ALTER_ANY_SERVER_ROLE {
+            get {
+                return ResourceManager.GetString("PermissionTypes_ALTER_ANY_SERVER_ROLE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to ALTER ANY ROUTE.
         /// </summary>
         internal static string PermissionTypes_ALTER_ANY_ROUTE {
@@ -2902,6 +2911,15 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Resources.Enums {
         internal static string PermissionTypes_VIEW_ANY_DATABASE {
             get {
                 return ResourceManager.GetString("PermissionTypes_VIEW_ANY_DATABASE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to VIEW ANY ACTIVITY.
+        /// </summary>
+        internal static string PermissionTypes_VIEW_ANY_ACTIVITY {
+            get {
+                return ResourceManager.GetString("PermissionTypes_VIEW_ANY_ACTIVITY", resourceCulture);
             }
         }
         
