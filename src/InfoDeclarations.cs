@@ -84,6 +84,6 @@ namespace Quest.Schema.MSSQL.Interfaces
         /// <summary>
         /// Tags every action declared here as belonging to the Mssql platform.
         /// </summary>
-        protected override ProviderPlatforms Platform { get { return ProviderPlatforms.Mssql; } }
+        protected override ProviderPlatforms Platform { get { return ProviderPlatforms.MSSQL; } }
     }
 }

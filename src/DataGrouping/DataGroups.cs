@@ -14,6 +14,11 @@ namespace Quest.Schema.MSSQL.Interfaces.DataGrouping
     public static readonly InfoDictionaryBase<short, DataGroupInfo> Dictionary =
       new InfoDictionaryBase<short, DataGroupInfo>("MSSQL data grouping", CommonDataGroups.Dictionary);
 
+    static DataGroups()
+    {
+      Infos.Initialize();
+    }
+
     static DataGroupInfo Create(short index, string name)
     {
       return new DataGroupInfo(index, Dictionary, new[] { name });
@@ -36,6 +41,9 @@ namespace Quest.Schema.MSSQL.Interfaces.DataGrouping
       /// </summary>
       public static readonly DataGroupInfo Schema = Create(Indexes.Schema, "Schema");
       public static readonly DataGroupInfo Define = Create(Indexes.Define, "Define");
+
+      static Infos() {}
+      internal static void Initialize() {}
     }
   }
 }
