@@ -200,6 +200,8 @@ namespace Quest.Schema.MSSQL.Interfaces
             public static readonly Quest.Schema.Common.Interfaces.Messaging.MessageInfo DuplicateParametersInCreateSpatialIndex =
                 CreateInstance(Indexes.Parser.DuplicateParametersInCreateSpatialIndex, "IncorrectSyntax", Common.Interfaces.Messaging.MessageTypes.Error, new[] { CommonMsgArguments.Property, CommonMsgArguments.ScriptPoint });
 
+            static Parser() { }
+
             internal static void Initialize()
             {
             }
@@ -287,6 +289,8 @@ namespace Quest.Schema.MSSQL.Interfaces
             public static readonly Quest.Schema.Common.Interfaces.Messaging.MessageInfo IgnoreDataspaces_UseDefaultForFilestreamDataspace =
                 CreateInstance(Indexes.Synchronizer.IgnoreDataspaces_UseDefaultForFilestreamDataspace, "IgnoreDataspaces_UseDefaultForFilestreamDataspace", Common.Interfaces.Messaging.MessageTypes.Information, new[] { CommonMsgArguments.Obj });
 
+            static Synchronizer() { }
+
             internal static void Initialize()
             {     
             }
@@ -304,6 +308,8 @@ namespace Quest.Schema.MSSQL.Interfaces
             public static readonly Quest.Schema.Common.Interfaces.Messaging.MessageInfo SynonymServerNameBaseObject =
                 CreateInstance(Indexes.CompatibilityChecker.SynonymServerNameBaseObject, "SynonymServerNameBaseObject"
                 , Common.Interfaces.Messaging.MessageTypes.Error, new[] { CommonMsgArguments.ObjName }); 
+
+            static CompatibilityChecker() { }
 
             internal static void Initialize()
             {
@@ -358,6 +364,8 @@ namespace Quest.Schema.MSSQL.Interfaces
 
             public static readonly Quest.Schema.Common.Interfaces.Messaging.MessageInfo ObjectRemovedFromModel =
                 CreateInstance(Indexes.Adaptation.ObjectRemovedFromModel, "ObjectRemovedFromModel", Common.Interfaces.Messaging.MessageTypes.Information, new Common.Interfaces.Messaging.MessageArgumentInfo[] { });
+
+            static Adaptation() { }
 
             internal static void Initialize()
             {
@@ -419,6 +427,8 @@ namespace Quest.Schema.MSSQL.Interfaces
 
             public static readonly Quest.Schema.Common.Interfaces.Messaging.MessageInfo CheckFKFailedKeyRemoved =
                CreateInstance(Indexes.SourcesLoader.CheckFKFailedKeyRemoved, "CheckFKFailedKeyRemoved", Common.Interfaces.Messaging.MessageTypes.Error, CommonMsgArguments.Obj);
+
+            static SourcesLoader() { }
 
             internal static void Initialize()
             {

@@ -2,7 +2,6 @@ namespace Quest.Schema.MSSQL.Interfaces
 {
     using Quest.Schema.Common.Interfaces;
     using Quest.Schema.Common.Interfaces.Messaging;
-    using Quest.Schema.Common.Interfaces.BinExportLink;
     using Quest.Schema.MSSQL.Interfaces.Enums;
     using Quest.Schema.Common.Interfaces.Tree.Search;
     using Quest.Shared.Dictionary;

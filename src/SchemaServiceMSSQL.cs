@@ -9,9 +9,6 @@ using Quest.Schema.Common.Interfaces.Model;
 using Quest.Schema.Common.Interfaces.ObjectProperties;
 using Quest.Schema.Common.Interfaces.ObjectProperties.PropertyValues;
 using Quest.Schema.Common.Interfaces.Options;
-using Quest.Schema.Common.Interfaces.Options.DynamicOptions;
-using Quest.Schema.Common.Interfaces.Options.ExtOptions;
-using Quest.Schema.Common.Interfaces.Options.ExtOptions.PredefinedOptions;
 using Quest.Schema.Common.Interfaces.Types;
 using Quest.Schema.Common.Interfaces.Utils;
 using Quest.Schema.Common.Interfaces.Viewer;
@@ -20,7 +17,6 @@ using Quest.Schema.Common.Interfaces.Viewer.Template.NameResolver;
 using Quest.Schema.MSSQL.Interfaces.Dependencies;
 using Quest.Schema.MSSQL.Interfaces.Divisors;
 using Quest.Schema.MSSQL.Interfaces.Localization.Converters;
-using Quest.Schema.MSSQL.Interfaces.Localization.DataGrouping;
 using Quest.Schema.MSSQL.Interfaces.Localization.DependModifier;
 using Quest.Schema.MSSQL.Interfaces.Localization.Enums;
 using Quest.Schema.MSSQL.Interfaces.Localization.Levels;
@@ -28,16 +24,10 @@ using Quest.Schema.MSSQL.Interfaces.Localization.Messaging;
 using Quest.Schema.MSSQL.Interfaces.Localization.NativeType;
 using Quest.Schema.MSSQL.Interfaces.Localization.ObjectProperties;
 using Quest.Schema.MSSQL.Interfaces.Localization.ObjectType;
-using Quest.Schema.MSSQL.Interfaces.Localization.ObjectType.LightWeight;
-using Quest.Schema.MSSQL.Interfaces.Localization.ObjectType.WithPlural;
 using Quest.Schema.MSSQL.Interfaces.ObjectProperties;
-using Quest.Schema.MSSQL.Interfaces.Options;
-using Quest.Schema.MSSQL.Interfaces.Options.LightWeight;
 using Quest.Schema.MSSQL.Interfaces.TreeView;
 using Quest.Schema.MSSQL.Interfaces.TreeView.Localization;
 using Quest.Schema.MSSQL.Interfaces.Utils;
-using Quest.Schema.MSSQL.Interfaces.Viewer.Template.NameResolver;
-using Quest.Schema.MSSQL.Interfaces.Viewer.Template.Settings;
 using Quest.Shared;
 using Quest.Shared.Data;
 using Quest.Shared.Decorators.Values;
@@ -294,7 +284,7 @@ namespace Quest.Schema.MSSQL.Interfaces
 			// Reads the same two header values GetDivisor takes from a live connection, so a saved
 			// snapshot resolves without connecting.
 			var version = snapshotMetadata.Get<Version>(Options.Snapshot.Header.ServerVersion);
-			var edition = snapshotMetadata.Get<SQLServerHelper.ServerEngineEditions>(Options.Snapshot.Header.ServerEdition);
+			var edition = snapshotMetadata.Get<ServerEngineEditions>(Options.Snapshot.Header.ServerEdition);
 			return Divisors.Divisors.GetDivisor(version,edition);
 		}
 

@@ -8,6 +8,9 @@ namespace Quest.Schema.Common.Interfaces
     {
         public abstract string CodeName { get; }
 
+        /// <summary>The values of the divisor's parts, for display.</summary>
+        internal abstract string ReadableName { get; }
+
         public override string ToString()
         {
             return CodeName;
@@ -33,6 +36,15 @@ namespace Quest.Schema.Common.Interfaces
         public T Value { get; private set; }
 
         public ProviderPlatforms Platform { get; private set; }
+
+        internal override string ReadableName
+        {
+            get
+            {
+                Version version = Value as Version;
+                return version != null ? version.ToString(2) : Value.ToString();
+            }
+        }
     }
 
     /// <summary>A divisor for a range of values; its value is the lower bound of the range.</summary>
@@ -81,6 +93,11 @@ namespace Quest.Schema.Common.Interfaces
         public override string CodeName
         {
             get { return First.CodeName + "." + Second.CodeName; }
+        }
+
+        internal override string ReadableName
+        {
+            get { return First.ReadableName + " " + Second.ReadableName; }
         }
     }
 }

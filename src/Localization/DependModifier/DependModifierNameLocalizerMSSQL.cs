@@ -1,7 +1,6 @@
 using Quest.Schema.Common.Interfaces.Localization.DependModifiers.Name;
 using Quest.Schema.Common.Interfaces.Types;
 using Quest.Schema.MSSQL.Interfaces.Localization.Resources.DependModifiers;
-using Quest.Schema.MSSQL.Interfaces.Types;
 
 namespace Quest.Schema.MSSQL.Interfaces.Localization.DependModifier;
 public class DependModifierNameLocalizerMSSQL : DependModifierNameLocalizer

@@ -3,7 +3,6 @@ using Quest.Schema.Common.Interfaces.Localization.Localizers.Messaging;
 using Quest.Schema.Common.Interfaces.Localization.Localizers.Messaging.ArgLocalizers;
 using Quest.Schema.Common.Interfaces.Messaging;
 using Quest.Schema.Common.Interfaces.ObjectProperties;
-using Quest.Schema.Common.Interfaces.Providers;
 using Quest.Schema.Common.Interfaces.Tree.Search;
 using Quest.Schema.MSSQL.Interfaces.Enums;
 using Quest.Shared;

@@ -100,10 +100,8 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging
                     return SourcesLoader.GetComputedColumnBodyForTableFunctionFailed;
                 case SourcesLoaderMessages + 12:
                     return SourcesLoader.GetExecuteAsPrincipalNameFromBodyFailed;
-                // Offsets 12 and 13 both map to the same template, so both codes render identical
-                // text.
                 case SourcesLoaderMessages + 13:
-                    return SourcesLoader.GetExecuteAsPrincipalNameFromBodyFailed;
+                    return SourcesLoader.CheckFKFailedKeyRemoved;
                 //ScriptParser
                 case ScriptParserMessages + 1001:
                     return ScriptParser.CantIdentifyObjectClassByPermissions;

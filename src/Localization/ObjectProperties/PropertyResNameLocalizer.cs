@@ -446,6 +446,22 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectProperties
                     return Names.IsHighBorder;
                 case 206:
                     return Names.IsDrop;
+                case 60:
+                    return Names.FileTableCollateFilename;
+                case 61:
+                    return Names.FileTableDirectory;
+                case 62:
+                    return Names.FileTableFullpathUniqueConstraintName;
+                case 63:
+                    return Names.FileTablePrimaryKeyConstraintName;
+                case 64:
+                    return Names.FileTableStreamidUniqueConstraintName;
+                case 130:
+                    return Names.PageCount;
+                case 133:
+                    return Names.PartitionCompression;
+                case 186:
+                    return Names.WindowsPrincipalName;
                 default:
                     // Any index without a case ends up here, so every new property index needs its
                     // own case or this method throws. The message formats the PropertyInfo itself,

@@ -1,12 +1,10 @@
 using System;
 
-using Quest.Schema.Common.Interfaces.Localization.Permission;
-using Quest.Schema.Common.Interfaces.Permission;
 using Quest.Shared.Localization;
-using Resources = Quest.Schema.MSSQL.Interfaces.Localization.Resources.Permission.Names;
 
 namespace Quest.Schema.MSSQL.Interfaces.Localization.Permission
 {
+    using Resources = Quest.Schema.MSSQL.Interfaces.Localization.Resources.Permission.Names;
     /// <summary>
     /// Maps a permission value to the resource name of its state; results are cached per distinct
     /// input value by the base class.

@@ -94,16 +94,16 @@ namespace Quest.Schema.MSSQL.Interfaces.TreeView.Localization {
 			String name = null;
 			switch (typeIndex) {
 				case 0x000C0003:
-					name = m_customNames[CustomNamesMSSQL.Server];
+					name = m_customNames[CustomNamesMSSQL.DLLFile];
 					break;
 				case 0x09000000:
-					name = m_customNames[CustomNamesMSSQL.LocalDatabases];
+					name = m_customNames[CustomNamesMSSQL.FullTextIndex];
 					break;
 				case 0x00C00003:
-					name = m_customNames[CustomNamesMSSQL.FullTextStopLists];
+					name = m_customNames[CustomNamesMSSQL.HeapIndex];
 					break;
 				case 0x04010000:
-					name = m_customNames[CustomNamesMSSQL.Databases];
+					name = m_customNames[CustomNamesMSSQL.PartitionFunction_Parameter];
 					break;
 				case 0x0C000000:
 					LanguageLCID lcid =
@@ -111,7 +111,7 @@ namespace Quest.Schema.MSSQL.Interfaces.TreeView.Localization {
 					name = m_languages[lcid];
 					break;
 				case 0x01010005:
-					name = m_customNames[CustomNamesMSSQL.Logons];
+					name = m_customNames[CustomNamesMSSQL.ReturnValue];
 					break;
 				case 0x00840000:
 				case 0x00A00000:
@@ -119,10 +119,10 @@ namespace Quest.Schema.MSSQL.Interfaces.TreeView.Localization {
 				case 0x02100003:
 				case 0x02100005:
 				case 0x03000000:
-					// Only the default entry of these levels becomes the permissions folder; other
+					// Only a level whose name the server gave is shown as system named; other
 					// entries keep their own names.
 					if (value.LastLevel.IsDefaultIndex)
-						name = m_customNames[CustomNamesMSSQL.Permissions];
+						name = m_customNames[CustomNamesMSSQL.SystemNamed];
 					break;
 				case 0x01800000:
 				case 0x01800003:

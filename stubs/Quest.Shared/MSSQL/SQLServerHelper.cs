@@ -1,4 +1,9 @@
-// Stand-in for the host framework's SQLServerHelper: SQL Server naming and server facts.
+// Stand-in for the host framework's SQLServerHelper: SQL Server naming, server facts and script errors.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Quest.Schema.Common.Interfaces.MessagingService;
+
 namespace Quest.Shared.MSSQL.Helper
 {
     public static class SQLServerHelper
@@ -23,6 +28,20 @@ namespace Quest.Shared.MSSQL.Helper
             return string.Join(".", names);
         }
 
+        public static bool IsScriptExecutionException(Exception exception)
+        {
+            return exception is ScriptExecutionException;
+        }
+
+        /// <summary>One message per error the server reported, its line moved by the line shift.</summary>
+        public static IEnumerable<ExecutionMessage> GetScriptExecutionMessages(Exception exception, int lineShift)
+        {
+            ScriptExecutionException script = exception as ScriptExecutionException;
+            if (script == null)
+                return Enumerable.Empty<ExecutionMessage>();
+            return script.Errors.Select(error => new ExecutionMessage(error.Number, error.Line + lineShift, error.Message)).ToList();
+        }
+
         private sealed class BracketResolver : NameEscapeResolver
         {
             public override string GetName(string name)
@@ -30,5 +49,36 @@ namespace Quest.Shared.MSSQL.Helper
                 return "[" + name.Replace("]", "]]") + "]";
             }
         }
+    }
+}
+
+namespace Quest.Shared.MSSQL
+{
+    /// <summary>An error the server reported for a script: its number, line and text.</summary>
+    public sealed class ScriptError
+    {
+        public ScriptError(int number, int line, string message)
+        {
+            Number = number;
+            Line = line;
+            Message = message;
+        }
+
+        public int Number { get; private set; }
+
+        public int Line { get; private set; }
+
+        public string Message { get; private set; }
+    }
+
+    /// <summary>A script the server refused, with the errors it reported.</summary>
+    public sealed class ScriptExecutionException : Exception
+    {
+        public ScriptExecutionException(params ScriptError[] errors) : base(string.Join(Environment.NewLine, errors.Select(error => error.Message)))
+        {
+            Errors = errors;
+        }
+
+        public IReadOnlyList<ScriptError> Errors { get; private set; }
     }
 }
