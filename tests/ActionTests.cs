@@ -18,6 +18,7 @@ using Quest.Schema.MSSQL.Interfaces.Enums;
 using Quest.Schema.MSSQL.Interfaces.Utils.Classes;
 using Quest.Shared.Decorators.Values;
 using Xunit;
+using static Tests.Helpers;
 using PartitionPoint = Quest.Schema.MSSQL.Interfaces.Actions.PartitionCompression.PartitionPoint;
 using PartitionRange = Quest.Schema.MSSQL.Interfaces.Actions.PartitionCompression.PartitionRange;
 using RangePartition = Quest.Schema.MSSQL.Interfaces.Actions.PartitionCompression.Partition;
@@ -26,14 +27,6 @@ namespace Tests
 {
     public class ActionTests
     {
-        private static SearchLevels<string> Path(params (string Name, int Type)[] levels)
-        {
-            var path = new SearchLevels<string>(Levels.DatabaseObject);
-            foreach (var level in levels)
-                path.Add(level.Name, level.Type);
-            return path;
-        }
-
         private static readonly SearchLevels<string> Table = Path(("dbo", ObjType.Indexes.Schema), ("T", ObjType.Indexes.Table | ObjType.Sub.Table.Regular));
         private static readonly SearchLevels<string> User = Path(("bob", ObjType.Indexes.DatabasePrincipal | ObjType.Sub.DatabasePrincipal.MappedLogin));
 
@@ -148,22 +141,22 @@ namespace Tests
             compression.Add(DataCompressions.Row, new List<RangePartition> { new PartitionPoint(1), new PartitionRange(3, 5) });
             compression.Add(DataCompressions.Page, new List<RangePartition> { new PartitionPoint(2) });
             Assert.Equal("ROW(1, 3 TO 5);PAGE(2)", compression.ToString());
-            Assert.Equal("ROW(1, 3 TO 5);PAGE(2)", Serialization.RoundTrip(compression).ToString());
-            Assert.Equal("PAGE", Serialization.RoundTrip(new PartitionCompression { AllCompression = DataCompressions.Page }).ToString());
+            Assert.Equal("ROW(1, 3 TO 5);PAGE(2)", RoundTrip(compression).ToString());
+            Assert.Equal("PAGE", RoundTrip(new PartitionCompression { AllCompression = DataCompressions.Page }).ToString());
             Assert.Throws<ArgumentException>(() => compression.Add(DataCompressions.Row, new List<RangePartition>()));
         }
 
         [Fact]
         public void ParameterPermissionAndValueWithObjectReadBack()
         {
-            var parameter = Serialization.RoundTrip(new ExecActionParameter("p", "Default", true));
+            var parameter = RoundTrip(new ExecActionParameter("p", "Default", true));
             Assert.Equal(("@p", "DEFAULT", true), (parameter.Name, parameter.Value, parameter.IsOutput));
             var permission = new Permission(PermissionTypes.UPDATE);
             permission.SetColumns(new List<SearchLevels<string>> { Path(("c", ObjType.Indexes.Column)) });
-            var readPermission = Serialization.RoundTrip(permission);
+            var readPermission = RoundTrip(permission);
             Assert.Equal(PermissionTypes.UPDATE, readPermission.Type);
             Assert.Equal(permission.Columns, readPermission.Columns);
-            var identity = Serialization.RoundTrip(new ValueWithObject<bool>(Table, true));
+            var identity = RoundTrip(new ValueWithObject<bool>(Table, true));
             Assert.Equal((Table, true), (identity.Obj, identity.Value));
         }
     }

@@ -25,6 +25,7 @@ using Quest.Schema.MSSQL.Interfaces.Utils.Languages;
 using Quest.Shared;
 using Quest.Shared.Localization;
 using Xunit;
+using static Tests.Helpers;
 using BindingFlags = System.Reflection.BindingFlags;
 
 namespace Tests
@@ -34,14 +35,6 @@ namespace Tests
         private const int ScalarSqlFunction = ObjType.Indexes.Function | ObjType.Sub.Function.Scalar | ObjType.Lang.SQL;
         private const int SystemType = ObjType.Indexes.Type | ObjType.Sub.Type.Native | ObjType.Define.System | ObjType.Lang.SQL;
         private const int PrimaryKey = ObjType.Indexes.Key | ObjType.Sub.Key.Primary;
-
-        private static SearchLevels<string> Path(params (string Name, int Type)[] levels)
-        {
-            var path = new SearchLevels<string>(Levels.DatabaseObject);
-            foreach (var level in levels)
-                path.Add(level.Name, level.Type);
-            return path;
-        }
 
         [Fact]
         public void TypeNamesRawSingularAndPlural()

@@ -16,6 +16,7 @@ using Quest.Schema.MSSQL.Interfaces.Utils.Languages;
 using Quest.Schema.MSSQL.Interfaces.Utils.Permissions;
 using Quest.Shared.MSSQL.Types;
 using Xunit;
+using static Tests.Helpers;
 using MSSQLDivisors = Quest.Schema.MSSQL.Interfaces.Divisors.Divisors;
 using SystemTypesTable = Quest.Schema.MSSQL.Interfaces.SystemTypes.SystemTypes;
 
@@ -41,23 +42,23 @@ namespace Tests
         public void ValueTypesReadBackFromBinary()
         {
             var column = new IndexColumn { Column = Column("c"), SortDirection = SortDirectionTypes.Descending };
-            var read = Serialization.RoundTrip(new List<IndexColumn> { column, new IndexColumn { Column = new SearchLink(7, ObjType.Indexes.Column) } });
+            var read = RoundTrip(new List<IndexColumn> { column, new IndexColumn { Column = new SearchLink(7, ObjType.Indexes.Column) } });
             Assert.Equal(column.Column, read[0].Column);
             Assert.Equal(SortDirectionTypes.Descending, read[0].SortDirection);
             Assert.Equal("[c]", read[0].ScriptColumn);
             Assert.Equal("c DESC", read[0].ToString());
             Assert.Equal("7", read[1].ToString());
 
-            Assert.Equal(new Partition { Compression = DataCompressions.Page }, Serialization.RoundTrip(new Partition { Compression = DataCompressions.Page }));
-            var sharding = Serialization.RoundTrip(new TableSharding(Column("c"), "id"));
+            Assert.Equal(new Partition { Compression = DataCompressions.Page }, RoundTrip(new Partition { Compression = DataCompressions.Page }));
+            var sharding = RoundTrip(new TableSharding(Column("c"), "id"));
             Assert.Equal("id", sharding.Column);
             Assert.Equal(Column("c"), sharding.Table);
             var trigger = new TriggerEvent { Type = EventTypes.CREATE_TABLE, Order = TriggerEventOrder.Last };
-            Assert.Equal(trigger, Serialization.RoundTrip(trigger));
+            Assert.Equal(trigger, RoundTrip(trigger));
 
             var seed = ObjProperty.Infos.Seed;
-            Assert.IsType<long>(Serialization.RoundTrip<object>(5L, seed.Formatter));
-            Assert.Equal(2.5m, Serialization.RoundTrip<object>(2.5m, seed.Formatter));
+            Assert.IsType<long>(RoundTrip<object>(5L, seed.Formatter));
+            Assert.Equal(2.5m, RoundTrip<object>(2.5m, seed.Formatter));
         }
 
         [Fact]

@@ -22,6 +22,7 @@ using Quest.Shared.MSSQL;
 using Quest.Shared.MSSQL.Helper;
 using Quest.Shared.MSSQL.Types;
 using Xunit;
+using static Tests.Helpers;
 using MSSQLDivisors = Quest.Schema.MSSQL.Interfaces.Divisors.Divisors;
 using VersionEdition = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>;
 
@@ -33,14 +34,6 @@ namespace Tests
         {
             DependencyInjectionInitializer.Initialize();
             return GlobalServices.Get<T>(ProviderPlatforms.MSSQL);
-        }
-
-        private static SearchLevels<string> Path(params (string Name, int Type)[] levels)
-        {
-            var path = new SearchLevels<string>(Levels.DatabaseObject);
-            foreach (var level in levels)
-                path.Add(level.Name, level.Type);
-            return path;
         }
 
         private static readonly SearchLevels<string> Column = Path(("dbo", ObjType.Indexes.Schema), ("T", ObjType.Indexes.Table), ("c", ObjType.Indexes.Column | ObjType.Sub.Column.Regular));

@@ -10,20 +10,13 @@ using Quest.Schema.MSSQL.Interfaces.Utils;
 using Quest.Schema.MSSQL.Interfaces.Utils.Classes;
 using Quest.Shared.MSSQL.Types;
 using Xunit;
+using static Tests.Helpers;
 using MSSQLDivisors = Quest.Schema.MSSQL.Interfaces.Divisors.Divisors;
 
 namespace Tests
 {
     public class TypeTests
     {
-        private static SearchLevels<string> Path(params (string Name, int Type)[] levels)
-        {
-            var path = new SearchLevels<string>(Levels.DatabaseObject);
-            foreach (var level in levels)
-                path.Add(level.Name, level.Type);
-            return path;
-        }
-
         [Fact]
         public void TypeCatalogueFindsTypesAndNamesCodes()
         {
