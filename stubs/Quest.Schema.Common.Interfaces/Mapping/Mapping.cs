@@ -33,27 +33,17 @@ namespace Quest.Schema.Common.Interfaces.Model.Pair.Single.Mapping
     /// <summary>A property whose values are mapped from the source model to the target one.</summary>
     public abstract class MappingPropertyInfo : InfoBase<short, MappingPropertyInfo>
     {
-        protected MappingPropertyInfo(string name, short index, MappingPropertyInfoDictionary dictionary, MappingPropertyTypes type, ProviderPlatforms platform)
-            : base(index, dictionary, name)
+        protected MappingPropertyInfo(string name, short index, MappingPropertyInfoDictionary dictionary) : base(index, dictionary, name)
         {
-            Type = type;
-            Platform = platform;
         }
-
-        public MappingPropertyTypes Type { get; private set; }
-
-        public ProviderPlatforms Platform { get; private set; }
     }
 
     public sealed class MappingPropertyInfo<TValue> : MappingPropertyInfo
     {
         public MappingPropertyInfo(string name, short index, MappingPropertyInfoDictionary dictionary, PropertyInfo<TValue> property, MappingPropertyTypes type, ProviderPlatforms platform)
-            : base(name, index, dictionary, type, platform)
+            : base(name, index, dictionary)
         {
-            Property = property;
         }
-
-        public PropertyInfo<TValue> Property { get; private set; }
     }
 
     /// <summary>One mapping: an object's source value and the value it maps to.</summary>

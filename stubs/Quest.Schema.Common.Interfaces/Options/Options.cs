@@ -58,28 +58,14 @@ namespace Quest.Schema.Common.Interfaces.Options
     {
         private readonly Func<ProviderPlatforms, T> m_defaultMethod;
         private readonly Func<T, T> m_copyMethod;
-        private Formatter<T> m_formatter;
 
         public OptionInfo(int index, string name, OptionInfoDictionary dictionary, ProviderPlatforms platforms, Formatter<T> formatter,
             IEqualityComparer<T> comparer, OptionGroupInfo groupInfo, Func<ProviderPlatforms, T> defaultMethod,
             Func<T, T> copyMethod = null, Func<ProviderPlatforms, T> startInitializationMethod = null)
             : base(index, name, dictionary, platforms, groupInfo)
         {
-            m_formatter = formatter;
-            Comparer = comparer ?? EqualityComparer<T>.Default;
             m_defaultMethod = defaultMethod;
             m_copyMethod = copyMethod;
-            StartInitializationMethod = startInitializationMethod;
-        }
-
-        public IEqualityComparer<T> Comparer { get; private set; }
-
-        /// <summary>The value a storage starts with before it is loaded, where it differs from the default.</summary>
-        public Func<ProviderPlatforms, T> StartInitializationMethod { get; private set; }
-
-        public Formatter<T> Formatter
-        {
-            get { return m_formatter ?? (m_formatter = Formatters.GetFormatter<T>()); }
         }
 
         public T GetDefault(ProviderPlatforms platform)

@@ -59,13 +59,7 @@ namespace Quest.Schema.Common.Interfaces.Tree.Groups
 
         public GroupInfo(short index, string name, GroupConfig config, GroupInfoDictionary dictionary, ProviderPlatforms platform) : base(index, dictionary, name)
         {
-            Config = config;
-            Platform = platform;
         }
-
-        public GroupConfig Config { get; private set; }
-
-        public ProviderPlatforms Platform { get; private set; }
 
         public static void SetLocalize(Func<short, string> localize)
         {

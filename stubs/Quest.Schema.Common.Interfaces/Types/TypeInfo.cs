@@ -48,26 +48,17 @@ namespace Quest.Schema.Common.Interfaces.Types
     /// <summary>A kind of object, keyed by its type code.</summary>
     public sealed class TypeInfo : InfoBase<int, TypeInfo>
     {
-        private readonly Func<int, bool> m_isChild;
-
         public TypeInfo(ProviderPlatforms platform, int index, string name, TypeInfoDictionary dictionary, TypeInfoConfig config, ExtensionInfoList extensionInfos, TypeGroup group, Func<int, bool> isChild)
             : base(index, dictionary, name)
         {
-            Platform = platform;
-            Config = config;
             ExtensionInfos = extensionInfos ?? new ExtensionInfoList(new ExtensionInfo[0]);
             Group = group;
-            m_isChild = isChild;
         }
 
         public TypeInfo(ProviderPlatforms platform, int index, string name, TypeInfoDictionary dictionary, TypeInfoConfig config, TypeGroup group, Func<int, bool> isChild)
             : this(platform, index, name, dictionary, config, null, group, isChild)
         {
         }
-
-        public ProviderPlatforms Platform { get; private set; }
-
-        public TypeInfoConfig Config { get; private set; }
 
         public ExtensionInfoList ExtensionInfos { get; private set; }
 
@@ -76,12 +67,6 @@ namespace Quest.Schema.Common.Interfaces.Types
         public bool IsGroup
         {
             get { return Group != null; }
-        }
-
-        /// <summary>Whether an object of this kind is a child of a parent of the given type.</summary>
-        public bool IsChildOf(int parentTypeIndex)
-        {
-            return m_isChild(parentTypeIndex);
         }
     }
 
@@ -136,17 +121,8 @@ namespace Quest.Schema.Common.Interfaces.Types.Extension
 
         public ExtensionInfo(int mask, string name, Func<int, string> getName, int[] values)
         {
-            Mask = mask;
-            Name = name;
             m_getName = getName;
-            Values = values;
         }
-
-        public int Mask { get; private set; }
-
-        public string Name { get; private set; }
-
-        public int[] Values { get; private set; }
 
         public string GetName(int typeIndex)
         {

@@ -1,6 +1,5 @@
 // Stand-in for the host framework's name resolvers and search-level localizers of the tree viewer.
 using System;
-using System.Collections.Generic;
 using Quest.Schema.Common.Interfaces.Tree.Search;
 
 namespace Quest.Schema.Common.Interfaces.Utils
@@ -60,8 +59,6 @@ namespace Quest.Schema.Common.Interfaces.Viewer.Template.NameResolver
 
     public abstract class NameResolvers
     {
-        private readonly List<NameResolverInfo> m_infos = new List<NameResolverInfo>();
-
         protected NameResolvers()
         {
             Fill();
@@ -77,21 +74,13 @@ namespace Quest.Schema.Common.Interfaces.Viewer.Template.NameResolver
 
         public abstract NameResolverInfo TypeDependResolver { get; }
 
-        /// <summary>Every resolver made by GetInfo.</summary>
-        public IEnumerable<NameResolverInfo> Infos
-        {
-            get { return m_infos; }
-        }
-
         protected virtual void Fill()
         {
         }
 
         protected NameResolverInfo GetInfo(int id, string name, Func<SearchLevels<string>, string> resolve)
         {
-            NameResolverInfo info = new NameResolverInfo(id, name, resolve);
-            m_infos.Add(info);
-            return info;
+            return new NameResolverInfo(id, name, resolve);
         }
     }
 }
