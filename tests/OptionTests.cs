@@ -1,11 +1,12 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
 using Quest.Schema.Common.Interfaces.Options;
 using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.DataGrouping;
 using Quest.Shared;
 using Xunit;
-using BindingFlags = System.Reflection.BindingFlags;
 
 namespace Tests
 {
@@ -44,6 +45,32 @@ namespace Tests
 
             var fixedStorage = new OptionsStorage(ProviderPlatforms.MSSQL, true, OptionGroups.Model.Compare);
             Assert.Throws<ArgumentException>(() => fixedStorage.Get(Options.Model.DDLScripting.SchemaQualify));
+        }
+
+        [Fact]
+        public void AliasesHoldWhenAnOptionGroupIsTouchedFirst()
+        {
+            // A fresh copy of the library, in which nothing has touched Options yet.
+            var context = new FreshContext();
+            var library = context.LoadFromAssemblyPath(typeof(Options).Assembly.Location);
+            var header = library.GetType(typeof(Options.Snapshot.Header).FullName);
+            var server = header.GetField("Server").GetValue(null);
+            var compatibility = library.GetType(typeof(Options.Snapshot.LoadExtra).FullName).GetField("CompatibilityServerName").GetValue(null);
+
+            var storageType = context.LoadFromAssemblyName(typeof(OptionsStorage).Assembly.GetName()).GetType(typeof(OptionsStorage).FullName);
+            var platform = Enum.ToObject(storageType.Assembly.GetType(typeof(ProviderPlatforms).FullName), ProviderPlatforms.MSSQL);
+            var storage = Activator.CreateInstance(storageType, platform, false, Array.CreateInstance(storageType.Assembly.GetType(typeof(OptionGroupInfo).FullName), 0));
+            storageType.GetMethod("Set").MakeGenericMethod(typeof(string)).Invoke(storage, new[] { compatibility, "srv" });
+            Assert.Equal("srv", storageType.GetMethod("Get").MakeGenericMethod(typeof(string)).Invoke(storage, new[] { server }));
+        }
+
+        private sealed class FreshContext : AssemblyLoadContext
+        {
+            protected override Assembly Load(AssemblyName name)
+            {
+                var path = System.IO.Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
+                return name.Name.StartsWith("Quest") || name.Name == "Stubs" ? LoadFromAssemblyPath(path) : null;
+            }
         }
 
         [Fact]
