@@ -112,6 +112,9 @@ namespace Tests
 
             var key = new Message(Messages.SourcesLoader.CheckFKFailedKeyRemoved, new ValueDecorator<SearchLevels<string>>(Path(("dbo", ObjType.Indexes.Schema), ("T", ObjType.Indexes.Table), ("FK", ObjType.Indexes.ForeignKey))));
             Assert.Equal("Constraint 'Foreign Key FK for Table dbo.T' is broken and removed.", schema.GetMessageLocalizer(LocalizerTypes.None).Localize(key));
+
+            var baseType = new Message(Messages.Adaptation.BaseTypeWillBeUsedInsteadOfUDDT, new ValueDecorator<SearchLevels<string>>(Path(("int", ObjType.Indexes.Type))), new ValueDecorator<SearchLevels<string>>(Path(("Money", ObjType.Indexes.Type))));
+            Assert.Equal("Base type 'Type int' will be used instead of UDDT 'Type Money'", schema.GetMessageLocalizer(LocalizerTypes.None).Localize(baseType));
         }
 
         [Fact]

@@ -51,7 +51,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Synonym database name base object.
+        ///   Looks up a localized string similar to Synonym &apos;{0}&apos; database name base object.
         /// </summary>
         internal static string SynonymDatabaseNameBaseObject {
             get {
@@ -60,7 +60,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Synonym server name base object.
+        ///   Looks up a localized string similar to Synonym &apos;{0}&apos; server name base object.
         /// </summary>
         internal static string SynonymServerNameBaseObject {
             get {

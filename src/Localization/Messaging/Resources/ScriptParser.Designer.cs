@@ -60,7 +60,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data compression partition used twice.
+        ///   Looks up a localized string similar to Data compression partition {0} used twice.
         /// </summary>
         internal static string DataCompressionPartitionUsedTwice {
             get {
@@ -69,7 +69,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data compression partition invalid range.
+        ///   Looks up a localized string similar to Data compression partition invalid range {0}.
         /// </summary>
         internal static string DataCompressionPartitionInvalidRange {
             get {
@@ -78,7 +78,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Duplicate parameters in create spatial index.
+        ///   Looks up a localized string similar to Duplicate parameters {0} in create spatial index {1}.
         /// </summary>
         internal static string DuplicateParametersInCreateSpatialIndex {
             get {
