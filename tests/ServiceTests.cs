@@ -195,7 +195,7 @@ namespace Tests
         public void SearchServiceGivesTheSearchTypes()
         {
             var search = Service<SearchService>();
-            Assert.Same(MSSQLDivisors.Conditions.SQLAzure.More11, search.Types[SearchObjType.Sequence].Condition);
+            Assert.Same(MSSQLDivisors.Conditions.All.More11, search.Types[SearchObjType.Sequence].Condition);
             Assert.True(search.StandardSet.Contains(SearchObjType.Sequence, SearchObjType.None));
         }
 

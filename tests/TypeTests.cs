@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using Quest.Schema.Common.Interfaces;
+using Quest.Schema.Common.Interfaces.Declarations;
 using Quest.Schema.Common.Interfaces.Searching;
 using Quest.Schema.Common.Interfaces.Tree.Search;
 using Quest.Schema.Common.Interfaces.Viewer;
@@ -66,6 +68,9 @@ namespace Tests
             Assert.Equal(new[] { SearchObjType.Table, SearchObjType.View }, types[SearchObjType.Column].Parents);
             Assert.Equal(3, types[SearchObjType.Trigger].Parents.Count);
             Assert.Same(MSSQLDivisors.Conditions.ExceptAzure.More8, types[SearchObjType.Login].Condition);
+            var sequence = (Condition<TwoPartDivisor<IntervalDivisor<System.Version>, ArrayDivisor<ServerEngineEditions>>>)types[SearchObjType.Sequence].Condition;
+            Assert.True(sequence.IsTrue(MSSQLDivisors.GetDivisor(new System.Version("11.0.2100"), ServerEngineEditions.Enterprise)));
+            Assert.False(sequence.IsTrue(MSSQLDivisors.GetDivisor(new System.Version("10.50.1600"), ServerEngineEditions.Enterprise)));
             Assert.True(SearchObjectTypes.Instance.StandardSet.Contains(SearchObjType.Column, SearchObjType.View));
             Assert.False(SearchObjectTypes.Instance.StandardSet.Contains(SearchObjType.ExtendedProcedure, SearchObjType.None));
         }
@@ -109,6 +114,8 @@ namespace Tests
             Assert.True(MaxMinTypeHelper.IsMaxValue(9999999999999999999999999999m, NativeTypes.decimalnotation, 28, 0));
             Assert.True(MaxMinTypeHelper.IsMinValue(-9999999999999999m, NativeTypes.numeric, 16, 0));
             Assert.False(MaxMinTypeHelper.IsMaxValue(10000000000000000m, NativeTypes.numeric, 16, 0));
+            Assert.False(MaxMinTypeHelper.IsMaxValue(decimal.MaxValue, NativeTypes.numeric, 38, 0));
+            Assert.False(MaxMinTypeHelper.IsMinValue(decimal.MinValue, NativeTypes.numeric, 38, 0));
             Assert.Throws<System.ApplicationException>(() => MaxMinTypeHelper.IsMaxValue(1m, NativeTypes.numeric, 5, 2));
         }
     }

@@ -118,9 +118,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Searching
             dictionary.Add(SearchObjType.ServerAudit, SearchObjType.None, 3, SearchObjTypeInfoConfig.Simple, conditions.ExceptAzure.More10);
             dictionary.Add(SearchObjType.Endpoint, SearchObjType.None, 3, SearchObjTypeInfoConfig.Simple, conditions.ExceptAzure.More9);
             dictionary.Add(SearchObjType.MessageType, SearchObjType.None, 3, SearchObjTypeInfoConfig.Simple, conditions.ExceptAzure.More9);
-            // Sequence is the one kind tied to the SQLAzure condition rather than All or
-            // ExceptAzure.
-            dictionary.Add(SearchObjType.Sequence, SearchObjType.None, 3, SearchObjTypeInfoConfig.Simple, conditions.SQLAzure.More11);
+            dictionary.Add(SearchObjType.Sequence, SearchObjType.None, 3, SearchObjTypeInfoConfig.Simple, conditions.All.More11);
         }
     }
 }

@@ -37,6 +37,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils
 						throw new ApplicationException("Non zero scale not supported yet");
 					}
 					{
+						if (precision > 28)
+						{
+							// A decimal holds 28 nines at most, so no boxed decimal reaches this limit.
+							return false;
+						}
 						// For precision 5 the limit is -(10^5) + 1 = -99999; it only matches a
 						// boxed decimal.
 						decimal decimMinValue = -PowerOfTen(precision) + 1;
@@ -74,6 +79,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils
 						throw new ApplicationException("Non zero scale not supported yet");
 					}
 					{
+						if (precision > 28)
+						{
+							// A decimal holds 28 nines at most, so no boxed decimal reaches this limit.
+							return false;
+						}
 						// For precision 5 the limit is 10^5 - 1 = 99999.
 						decimal decimMaxValue = PowerOfTen(precision) - 1;
 						return value.Equals(decimMaxValue);
