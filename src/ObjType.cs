@@ -71,9 +71,9 @@ namespace Quest.Schema.MSSQL.Interfaces
             /// <summary>
             /// Same test applied to the type code of the last level of a search path.
             /// </summary>
-            public static bool IsCLR(SearchLevels obj)
+            public static bool IsCLR(SearchLevels levels)
             {
-                return (obj.LastLevelTypeIndex & Lang.CLR) == Lang.CLR;
+                return (levels.LastLevelTypeIndex & Lang.CLR) == Lang.CLR;
             }
             /// <summary>
             /// Tests one bit, so a code carrying both language bits also counts as CLR.
@@ -82,9 +82,9 @@ namespace Quest.Schema.MSSQL.Interfaces
             {
                 return (typeIndex & Lang.SQL) == Lang.SQL;
             }
-            public static bool IsSQL(SearchLevels obj)
+            public static bool IsSQL(SearchLevels levels)
             {
-                return (obj.LastLevelTypeIndex & Lang.SQL) == Lang.SQL;
+                return (levels.LastLevelTypeIndex & Lang.SQL) == Lang.SQL;
             }
         }
         /// <summary>
@@ -158,9 +158,9 @@ namespace Quest.Schema.MSSQL.Interfaces
             /// <summary>
             /// Same test applied to the type code of the last level of a search path.
             /// </summary>
-            public static bool IsSystem(SearchLevels obj)
+            public static bool IsSystem(SearchLevels levels)
             {
-                return (obj.LastLevelTypeIndex & Define.System) == Define.System;
+                return (levels.LastLevelTypeIndex & Define.System) == Define.System;
             }
             /// <summary>
             /// Tests bit 9 only, so a code with both Define bits also passes IsSystem.
@@ -169,9 +169,9 @@ namespace Quest.Schema.MSSQL.Interfaces
             {
                 return (typeIndex & User) == User;
             }
-            public static bool IsUser(SearchLevels obj)
+            public static bool IsUser(SearchLevels levels)
             {
-                return (obj.LastLevelTypeIndex & User) == User;
+                return (levels.LastLevelTypeIndex & User) == User;
             }
         }
         /// <summary>

@@ -362,13 +362,13 @@ namespace Quest.Schema.MSSQL.Interfaces
 				static Default()
 				{
 					ms_group = OptionGroups.Snapshot.DefaultInstance;
-					ServerVersion = Options.Create(1, "ServerVersion", ms_group, platform => ((Divisor<Version>)Divisors.VersionDivisors.NormalizedValues.v10).Value);
-					ServerEdition = Options.Create(2, "ServerEdition", ms_group, platform => ServerEngineEditions.Enterprise);
-					DatabaseCompatibility = Options.Create(7, "DatabaseCompatibility", ms_group, platform => (byte)100);
-					ServerCollation = Options.Create(3, "ServerCollation", ms_group, platform => "SQL_Latin1_General_CP1_CI_AS");
-					DatabaseCollation = Options.Create(4, "DatabaseCollation", ms_group, platform => "SQL_Latin1_General_CP1_CI_AS");
-					ServerName = Options.Create(5, "ServerName", ms_group, platform => "DefaultSnapshotServer");
-					DatabaseName = Options.Create(6, "DatabaseName", ms_group, platform => "DefaultSnapshotDatabase");
+					ServerVersion = Options.Create(Options.Indexes.Snapshot.Default.ServerVersion, "ServerVersion", ms_group, platform => Divisors.VersionDivisors.NormalizedValues.v10.Value);
+					ServerEdition = Options.Create(Options.Indexes.Snapshot.Default.ServerEdition, "ServerEdition", ms_group, platform => ServerEngineEditions.Enterprise);
+					DatabaseCompatibility = Options.Create(Options.Indexes.Snapshot.Default.DatabaseCompatibility, "DatabaseCompatibility", ms_group, platform => (byte)100);
+					ServerCollation = Options.Create(Options.Indexes.Snapshot.Default.ServerCollation, "ServerCollation", ms_group, platform => "SQL_Latin1_General_CP1_CI_AS");
+					DatabaseCollation = Options.Create(Options.Indexes.Snapshot.Default.DatabaseCollation, "DatabaseCollation", ms_group, platform => "SQL_Latin1_General_CP1_CI_AS");
+					ServerName = Options.Create(Options.Indexes.Snapshot.Default.ServerName, "ServerName", ms_group, platform => "DefaultSnapshotServer");
+					DatabaseName = Options.Create(Options.Indexes.Snapshot.Default.DatabaseName, "DatabaseName", ms_group, platform => "DefaultSnapshotDatabase");
 
 					Options.Dictionary.SuspendAliases--;
 				}
@@ -383,7 +383,7 @@ namespace Quest.Schema.MSSQL.Interfaces
 
 				static Load()
 				{
-					ReconfigureQueryResourceCost = Options.Create<bool>(202, "ReconfigureQueryResourceCost", CommonOptions.Snapshot.Load.ms_group);
+					ReconfigureQueryResourceCost = Options.Create<bool>(Options.Indexes.Snapshot.Load.ReconfigureQueryResourceCost, "ReconfigureQueryResourceCost", CommonOptions.Snapshot.Load.ms_group);
 					Options.Dictionary.SuspendAliases--;
 				}
 				internal static void Initialize() {}
@@ -400,10 +400,10 @@ namespace Quest.Schema.MSSQL.Interfaces
 
 				static LoadExtra()
 				{
-					CompatibilityDatabaseName = Options.Create(205, "CompatibilityDatabaseName", CommonOptions.Snapshot.LoadExtra.ms_group);
-					CompatibilityServerName = Options.Create(204, "CompatibilityServerName", CommonOptions.Snapshot.LoadExtra.ms_group);
-					ExcludeDatabaseCertificates = Options.Create<bool>(206, "ExcludeDatabaseCertificates", CommonOptions.Snapshot.LoadExtra.ms_group);
-					ExcludeDatabaseAsymmetricKeys = Options.Create<bool>(207, "ExcludeDatabaseAsymmetricKeys", CommonOptions.Snapshot.LoadExtra.ms_group);
+					CompatibilityDatabaseName = Options.Create(Options.Indexes.Snapshot.LoadExtra.CompatibilityDatabaseName, "CompatibilityDatabaseName", CommonOptions.Snapshot.LoadExtra.ms_group);
+					CompatibilityServerName = Options.Create(Options.Indexes.Snapshot.LoadExtra.CompatibilityServerName, "CompatibilityServerName", CommonOptions.Snapshot.LoadExtra.ms_group);
+					ExcludeDatabaseCertificates = Options.Create<bool>(Options.Indexes.Snapshot.LoadExtra.ExcludeDatabaseCertificates, "ExcludeDatabaseCertificates", CommonOptions.Snapshot.LoadExtra.ms_group);
+					ExcludeDatabaseAsymmetricKeys = Options.Create<bool>(Options.Indexes.Snapshot.LoadExtra.ExcludeDatabaseAsymmetricKeys, "ExcludeDatabaseAsymmetricKeys", CommonOptions.Snapshot.LoadExtra.ms_group);
 					Options.Dictionary.SuspendAliases--;
 				}
 				internal static void Initialize() {}
@@ -427,17 +427,17 @@ namespace Quest.Schema.MSSQL.Interfaces
 
 				static Header()
 				{
-					Server = Options.Create(401, "Server", CommonOptions.Snapshot.Header.ms_group);
-					ServerVersion = Options.Create<Version>(402, "ServerVersion", CommonOptions.Snapshot.Header.ms_group);
-					ServerEdition = Options.Create<ServerEngineEditions>(403, "ServerEdition", CommonOptions.Snapshot.Header.ms_group);
-					ServerCollation = Options.Create(404, "ServerCollation", CommonOptions.Snapshot.Header.ms_group);
-					DefaultFillFactor = Options.Create<int>(406, "DefaultFillFactor", CommonOptions.Snapshot.Header.ms_group);
-					Database = Options.Create(407, "Database", CommonOptions.Snapshot.Header.ms_group);
-					DatabaseCompatibilityLevel = Options.Create<byte>(408, "DatabaseCompatibilityLevel", CommonOptions.Snapshot.Header.ms_group);
-					DatabaseCollation = Options.Create(409, "DatabaseCollation", CommonOptions.Snapshot.Header.ms_group);
-					DatabaseContainment = Options.Create<Interfaces.Enums.DatabaseContainment>(412, "DatabaseContainment", CommonOptions.Snapshot.Header.ms_group);
-					FederationMember = Options.Create(414, "FederationMember", CommonOptions.Snapshot.Header.ms_group, (platforms) => (Shared.MSSQL.FederationMember)null);
-					FederationMemberConnect = Options.Create(413, "FederationMemberConnect", CommonOptions.Snapshot.Header.ms_group, (platforms) => (Shared.MSSQL.FederationMemberConnect)null);
+					Server = Options.Create(Options.Indexes.Snapshot.Header.Server, "Server", CommonOptions.Snapshot.Header.ms_group);
+					ServerVersion = Options.Create<Version>(Options.Indexes.Snapshot.Header.ServerVersion, "ServerVersion", CommonOptions.Snapshot.Header.ms_group);
+					ServerEdition = Options.Create<ServerEngineEditions>(Options.Indexes.Snapshot.Header.ServerEdition, "ServerEdition", CommonOptions.Snapshot.Header.ms_group);
+					ServerCollation = Options.Create(Options.Indexes.Snapshot.Header.ServerCollation, "ServerCollation", CommonOptions.Snapshot.Header.ms_group);
+					DefaultFillFactor = Options.Create<int>(Options.Indexes.Snapshot.Header.DefaultFillFactor, "DefaultFillFactor", CommonOptions.Snapshot.Header.ms_group);
+					Database = Options.Create(Options.Indexes.Snapshot.Header.Database, "Database", CommonOptions.Snapshot.Header.ms_group);
+					DatabaseCompatibilityLevel = Options.Create<byte>(Options.Indexes.Snapshot.Header.DatabaseCompatibilityLevel, "DatabaseCompatibilityLevel", CommonOptions.Snapshot.Header.ms_group);
+					DatabaseCollation = Options.Create(Options.Indexes.Snapshot.Header.DatabaseCollation, "DatabaseCollation", CommonOptions.Snapshot.Header.ms_group);
+					DatabaseContainment = Options.Create<Interfaces.Enums.DatabaseContainment>(Options.Indexes.Snapshot.Header.DatabaseContainment, "DatabaseContainment", CommonOptions.Snapshot.Header.ms_group);
+					FederationMember = Options.Create(Options.Indexes.Snapshot.Header.FederationMember, "FederationMember", CommonOptions.Snapshot.Header.ms_group, (platforms) => (Shared.MSSQL.FederationMember)null);
+					FederationMemberConnect = Options.Create(Options.Indexes.Snapshot.Header.FederationMemberConnect, "FederationMemberConnect", CommonOptions.Snapshot.Header.ms_group, (platforms) => (Shared.MSSQL.FederationMemberConnect)null);
 					Options.Dictionary.SuspendAliases--;
 				}
 				internal static void Initialize() {}
@@ -463,14 +463,14 @@ namespace Quest.Schema.MSSQL.Interfaces
 				static Load()
 				{
 					//Только v2
-					LoadDependType = Options.Create(2003, "LoadDependType", CommonOptions.Model.Load.ms_group, platform => Dependencies.DependLoadTypes.WithoutSystem);
+					LoadDependType = Options.Create(Options.Indexes.Model.Load.LoadDependType, "LoadDependType", CommonOptions.Model.Load.ms_group, platform => Dependencies.DependLoadTypes.WithoutSystem);
 
-					IgnorePermissions = Options.Create<bool>(2007, "IgnorePermissions", CommonOptions.Model.Load.ms_group);
-					IgnoreExtendedProperties = Options.Create<bool>(2004, "IgnoreExtendedProperties", CommonOptions.Model.Load.ms_group);
-					IgnoreStatistics = Options.Create<bool>(2005, "IgnoreStatistics", CommonOptions.Model.Load.ms_group);
-					IgnorePartitions = Options.Create<bool>(2006, "IgnorePartitions", CommonOptions.Model.Load.ms_group);
-					EmptyForeignKeyReferencedColumns = Options.Create<bool>(2008, "EmptyForeignKeyReferencedColumns", CommonOptions.Model.Load.ms_group);
-					CheckForeignKeysColumns = Options.Create<bool>(2009, "CheckForeignKeysColumns", CommonOptions.Model.Load.ms_group);
+					IgnorePermissions = Options.Create<bool>(Options.Indexes.Model.Load.IgnorePermissions, "IgnorePermissions", CommonOptions.Model.Load.ms_group);
+					IgnoreExtendedProperties = Options.Create<bool>(Options.Indexes.Model.Load.IgnoreExtendedProperties, "IgnoreExtendedProperties", CommonOptions.Model.Load.ms_group);
+					IgnoreStatistics = Options.Create<bool>(Options.Indexes.Model.Load.IgnoreStatistics, "IgnoreStatistics", CommonOptions.Model.Load.ms_group);
+					IgnorePartitions = Options.Create<bool>(Options.Indexes.Model.Load.IgnorePartitions, "IgnorePartitions", CommonOptions.Model.Load.ms_group);
+					EmptyForeignKeyReferencedColumns = Options.Create<bool>(Options.Indexes.Model.Load.EmptyForeignKeyReferencedColumns, "EmptyForeignKeyReferencedColumns", CommonOptions.Model.Load.ms_group);
+					CheckForeignKeysColumns = Options.Create<bool>(Options.Indexes.Model.Load.CheckForeignKeysColumns, "CheckForeignKeysColumns", CommonOptions.Model.Load.ms_group);
 
 					Options.Dictionary.SuspendAliases--;
 				}
@@ -501,21 +501,21 @@ namespace Quest.Schema.MSSQL.Interfaces
 				static Compare()
 				{
 					ms_group = OptionGroups.Model.Compare;
-					IgnoreSystemConstraintNames = Options.Create(2206, "IgnoreSystemConstraintNames", ms_group, CommonOptions.True);
-					IgnoreUserSecurityMapping = Options.Create(2212, "IgnoreUserSecurityMapping", ms_group, CommonOptions.True);
+					IgnoreSystemConstraintNames = Options.Create(Options.Indexes.Model.Compare.IgnoreSystemConstraintNames, "IgnoreSystemConstraintNames", ms_group, CommonOptions.True);
+					IgnoreUserSecurityMapping = Options.Create(Options.Indexes.Model.Compare.IgnoreUserSecurityMapping, "IgnoreUserSecurityMapping", ms_group, CommonOptions.True);
 
-					IgnoreFillFactor = Options.Create<bool>(2201, "IgnoreFillFactor", ms_group);
-					IgnoreCollation = Options.Create<bool>(2202, "IgnoreCollation", ms_group);
-					IgnoreColumnOrder = Options.Create<bool>(2203, "IgnoreColumnOrder", ms_group);
-					IgnoreIdentitySeedIncrement = Options.Create<bool>(2204, "IgnoreIdentitySeedIncrement", ms_group);
-					IgnoreAnsiNullsAndQuotedId = Options.Create<bool>(2205, "IgnoreAnsiNullsAndQuotedId", ms_group);
-					IgnoreCommentsAndWhitespaces = Options.Create<bool>(2207, "IgnoreCommentsAndWhitespaces", ms_group);
-					IgnorePermissions = Options.Create<bool>(2208, "IgnorePermissions", ms_group);
-					IgnoreExtendedProperties = Options.Create<bool>(2209, "IgnoreExtendedProperties", ms_group);
-					IgnoreStatistics = Options.Create<bool>(2210, "IgnoreStatistics", ms_group);
-					IgnorePartitions = Options.Create<bool>(2211, "IgnorePartitions", ms_group);
-					IgnoreDataspaces = Options.Create<bool>(2213, "IgnoreDataspaces", ms_group);
-					IgnoreSequenceCurrentValue = Options.Create(2214, "IgnoreSequenceCurrentValue", ms_group, platform => true);
+					IgnoreFillFactor = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreFillFactor, "IgnoreFillFactor", ms_group);
+					IgnoreCollation = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreCollation, "IgnoreCollation", ms_group);
+					IgnoreColumnOrder = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreColumnOrder, "IgnoreColumnOrder", ms_group);
+					IgnoreIdentitySeedIncrement = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreIdentitySeedIncrement, "IgnoreIdentitySeedIncrement", ms_group);
+					IgnoreAnsiNullsAndQuotedId = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreAnsiNullsAndQuotedId, "IgnoreAnsiNullsAndQuotedId", ms_group);
+					IgnoreCommentsAndWhitespaces = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreCommentsAndWhitespaces, "IgnoreCommentsAndWhitespaces", ms_group);
+					IgnorePermissions = Options.Create<bool>(Options.Indexes.Model.Compare.IgnorePermissions, "IgnorePermissions", ms_group);
+					IgnoreExtendedProperties = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreExtendedProperties, "IgnoreExtendedProperties", ms_group);
+					IgnoreStatistics = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreStatistics, "IgnoreStatistics", ms_group);
+					IgnorePartitions = Options.Create<bool>(Options.Indexes.Model.Compare.IgnorePartitions, "IgnorePartitions", ms_group);
+					IgnoreDataspaces = Options.Create<bool>(Options.Indexes.Model.Compare.IgnoreDataspaces, "IgnoreDataspaces", ms_group);
+					IgnoreSequenceCurrentValue = Options.Create(Options.Indexes.Model.Compare.IgnoreSequenceCurrentValue, "IgnoreSequenceCurrentValue", ms_group, platform => true);
 
 					Options.Dictionary.SuspendAliases--;
 				}
@@ -539,16 +539,16 @@ namespace Quest.Schema.MSSQL.Interfaces
 
 				static Sync()
 				{
-					AddSetSessionOptions = Options.Create(2403, "AddSetSessionOptions", CommonOptions.Model.Sync.ms_group, CommonOptions.True);
-					AddTransactionAndErrorChecks = Options.Create(2407, "AddTransactionAndErrorChecks", CommonOptions.Model.Sync.ms_group, CommonOptions.True);
-					NullToNotNullValueStrategy = Options.Create(2410, "NullToNotNullValueStrategy", CommonOptions.Model.Sync.ms_group, platform => NullToNotNullValueStrategies.DontConvert);
+					AddSetSessionOptions = Options.Create(Options.Indexes.Model.Sync.AddSetSessionOptions, "AddSetSessionOptions", CommonOptions.Model.Sync.ms_group, CommonOptions.True);
+					AddTransactionAndErrorChecks = Options.Create(Options.Indexes.Model.Sync.AddTransactionAndErrorChecks, "AddTransactionAndErrorChecks", CommonOptions.Model.Sync.ms_group, CommonOptions.True);
+					NullToNotNullValueStrategy = Options.Create(Options.Indexes.Model.Sync.NullToNotNullValueStrategy, "NullToNotNullValueStrategy", CommonOptions.Model.Sync.ms_group, platform => NullToNotNullValueStrategies.DontConvert);
 
-					AllowCreateSecurityObjects = Options.Create<bool>(2405, "AllowCreateSecurityObjects", CommonOptions.Model.Sync.ms_group);
-					AllowStubEncryptedObjects = Options.Create<bool>(2406, "AllowStubEncryptedObjects", CommonOptions.Model.Sync.ms_group);
-					IgnoreLosingData = Options.Create<bool>(2411, "IgnoreLosingData", CommonOptions.Model.Sync.ms_group);
-					ExcludeCollation = Options.Create<bool>(2412, "ExcludeCollation", CommonOptions.Model.Sync.ms_group);
-					ExcludePermissions = Options.Create<bool>(2413, "ExcludePermissions", CommonOptions.Model.Sync.ms_group);
-					ExcludeExtendedProperties = Options.Create<bool>(2414, "ExcludeExtendedProperties", CommonOptions.Model.Sync.ms_group);
+					AllowCreateSecurityObjects = Options.Create<bool>(Options.Indexes.Model.Sync.AllowCreateSecurityObjects, "AllowCreateSecurityObjects", CommonOptions.Model.Sync.ms_group);
+					AllowStubEncryptedObjects = Options.Create<bool>(Options.Indexes.Model.Sync.AllowStubEncryptedObjects, "AllowStubEncryptedObjects", CommonOptions.Model.Sync.ms_group);
+					IgnoreLosingData = Options.Create<bool>(Options.Indexes.Model.Sync.IgnoreLosingData, "IgnoreLosingData", CommonOptions.Model.Sync.ms_group);
+					ExcludeCollation = Options.Create<bool>(Options.Indexes.Model.Sync.ExcludeCollation, "ExcludeCollation", CommonOptions.Model.Sync.ms_group);
+					ExcludePermissions = Options.Create<bool>(Options.Indexes.Model.Sync.ExcludePermissions, "ExcludePermissions", CommonOptions.Model.Sync.ms_group);
+					ExcludeExtendedProperties = Options.Create<bool>(Options.Indexes.Model.Sync.ExcludeExtendedProperties, "ExcludeExtendedProperties", CommonOptions.Model.Sync.ms_group);
 
 					Options.Dictionary.SuspendAliases--;
 				}
@@ -580,26 +580,26 @@ namespace Quest.Schema.MSSQL.Interfaces
 
 				static DDLScripting()
 				{
-					SchemaQualify = Options.Create(2803, "SchemaQualify", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
-					GenerateUseDatabase = Options.Create(2804, "GenerateUseDatabase", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
-					ScriptAuthorization = Options.Create(2808, "ScriptAuthorization", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
-					ScriptIdentity = Options.Create(2809, "ScriptIdentity", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
-					ScriptRoleMembers = Options.Create(2821, "ScriptRoleMembers", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
+					SchemaQualify = Options.Create(Options.Indexes.Model.DDLScripting.SchemaQualify, "SchemaQualify", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
+					GenerateUseDatabase = Options.Create(Options.Indexes.Model.DDLScripting.GenerateUseDatabase, "GenerateUseDatabase", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
+					ScriptAuthorization = Options.Create(Options.Indexes.Model.DDLScripting.ScriptAuthorization, "ScriptAuthorization", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
+					ScriptIdentity = Options.Create(Options.Indexes.Model.DDLScripting.ScriptIdentity, "ScriptIdentity", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
+					ScriptRoleMembers = Options.Create(Options.Indexes.Model.DDLScripting.ScriptRoleMembers, "ScriptRoleMembers", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.True);
 
 
-					ScriptPermissions = Options.Create<bool>(2805, "ScriptPermissions", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptExtendedProperties = Options.Create<bool>(2806, "ScriptExtendedProperties", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptBindings = Options.Create<bool>(2807, "ScriptBindings", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptCollation = Options.Create<bool>(2810, "ScriptCollation", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptIndexes = Options.Create<bool>(2811, "ScriptIndexes", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptTriggers = Options.Create<bool>(2812, "ScriptTriggers", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptPrimaryKeys = Options.Create<bool>(2813, "ScriptPrimaryKeys", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptUniqueKeys = Options.Create<bool>(2814, "ScriptUniqueKeys", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptCheckConstraints = Options.Create<bool>(2815, "ScriptCheckConstraints", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptDefaultConstraints = Options.Create<bool>(2816, "ScriptDefaultConstraints", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptStatistics = Options.Create<bool>(2818, "ScriptStatistics", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptStatisticHistograms = Options.Create<bool>(2819, "ScriptStatisticHistograms", CommonOptions.Model.DDLScripting.ms_group);
-					ScriptSequenceCurrentValue = Options.Create(2822, "ScriptSequenceCurrentValue", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.False);
+					ScriptPermissions = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptPermissions, "ScriptPermissions", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptExtendedProperties = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptExtendedProperties, "ScriptExtendedProperties", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptBindings = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptBindings, "ScriptBindings", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptCollation = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptCollation, "ScriptCollation", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptIndexes = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptIndexes, "ScriptIndexes", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptTriggers = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptTriggers, "ScriptTriggers", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptPrimaryKeys = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptPrimaryKeys, "ScriptPrimaryKeys", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptUniqueKeys = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptUniqueKeys, "ScriptUniqueKeys", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptCheckConstraints = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptCheckConstraints, "ScriptCheckConstraints", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptDefaultConstraints = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptDefaultConstraints, "ScriptDefaultConstraints", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptStatistics = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptStatistics, "ScriptStatistics", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptStatisticHistograms = Options.Create<bool>(Options.Indexes.Model.DDLScripting.ScriptStatisticHistograms, "ScriptStatisticHistograms", CommonOptions.Model.DDLScripting.ms_group);
+					ScriptSequenceCurrentValue = Options.Create(Options.Indexes.Model.DDLScripting.ScriptSequenceCurrentValue, "ScriptSequenceCurrentValue", CommonOptions.Model.DDLScripting.ms_group, CommonOptions.False);
 					Options.Dictionary.SuspendAliases--;
 				}
 
@@ -630,21 +630,21 @@ namespace Quest.Schema.MSSQL.Interfaces
 				static Adaptation()
 				{
 					ms_group = OptionGroups.Model.Adaptation;
-					CreateObjectMessages = Options.Create(3004, "CreateObjectMessages", ms_group, CommonOptions.True);
+					CreateObjectMessages = Options.Create(Options.Indexes.Model.Adaptation.CreateObjectMessages, "CreateObjectMessages", ms_group, CommonOptions.True);
 
-					UseBaseTypes = Options.Create<bool>(3001, "UseBaseTypes", ms_group, CommonOptions.False);
-					ConvertRuleBindingToCheckConstraint = Options.Create<bool>(3002, "ConvertRuleBindingToCheckConstraint", ms_group, CommonOptions.False);
-					ConvertDefaultBindingToDefaultConstraint = Options.Create<bool>(3003, "ConvertDefaultBindingToDefaultConstraint", ms_group, CommonOptions.False);
-					UnbindRuleFromUDDT = Options.Create<bool>(3005, "UnbindRuleFromUDDT", ms_group, CommonOptions.False);
-					UnbindDefaultFromUDDT = Options.Create<bool>(3006, "UnbindDefaultFromUDDT", ms_group, CommonOptions.False);
-					UnbindXmlCollectionFromColumn = Options.Create<bool>(3007, "UnbindXmlCollectionFromColumn", ms_group, CommonOptions.False);
-					ClearTableFromFilestream = Options.Create<bool>(3008, "ClearTableFromFilestream", ms_group, CommonOptions.False);
-					ReplaceSparseColumnToSimple = Options.Create<bool>(3009, "ReplaceSparseColumnToSimple", ms_group, CommonOptions.False);
-					RemoveXmlIndexes = Options.Create<bool>(3010, "RemoveXmlIndexes", ms_group, CommonOptions.False);
-					RemoveSpatialIndexes = Options.Create<bool>(3011, "RemoveSpatialIndexes", ms_group, CommonOptions.False);
-					RemoveCLRDMLTrigers = Options.Create<bool>(3012, "RemoveCLRDMLTrigers", ms_group, CommonOptions.False);
-					ConvertDatabasePrincipalToWithoutLogin = Options.Create<bool>(3013, "ConvertDatabasePrincipalToWithoutLogin", ms_group, CommonOptions.False);
-					ConvertWindowsPrincipalToWithoutLogin = Options.Create<bool>(3014, "ConvertWindowsPrincipalToWithoutLogin", ms_group, CommonOptions.False);
+					UseBaseTypes = Options.Create<bool>(Options.Indexes.Model.Adaptation.UseBaseTypes, "UseBaseTypes", ms_group, CommonOptions.False);
+					ConvertRuleBindingToCheckConstraint = Options.Create<bool>(Options.Indexes.Model.Adaptation.ConvertRuleBindingToCheckConstraint, "ConvertRuleBindingToCheckConstraint", ms_group, CommonOptions.False);
+					ConvertDefaultBindingToDefaultConstraint = Options.Create<bool>(Options.Indexes.Model.Adaptation.ConvertDefaultBindingToDefaultConstraint, "ConvertDefaultBindingToDefaultConstraint", ms_group, CommonOptions.False);
+					UnbindRuleFromUDDT = Options.Create<bool>(Options.Indexes.Model.Adaptation.UnbindRuleFromUDDT, "UnbindRuleFromUDDT", ms_group, CommonOptions.False);
+					UnbindDefaultFromUDDT = Options.Create<bool>(Options.Indexes.Model.Adaptation.UnbindDefaultFromUDDT, "UnbindDefaultFromUDDT", ms_group, CommonOptions.False);
+					UnbindXmlCollectionFromColumn = Options.Create<bool>(Options.Indexes.Model.Adaptation.UnbindXmlCollectionFromColumn, "UnbindXmlCollectionFromColumn", ms_group, CommonOptions.False);
+					ClearTableFromFilestream = Options.Create<bool>(Options.Indexes.Model.Adaptation.ClearTableFromFilestream, "ClearTableFromFilestream", ms_group, CommonOptions.False);
+					ReplaceSparseColumnToSimple = Options.Create<bool>(Options.Indexes.Model.Adaptation.ReplaceSparseColumnToSimple, "ReplaceSparseColumnToSimple", ms_group, CommonOptions.False);
+					RemoveXmlIndexes = Options.Create<bool>(Options.Indexes.Model.Adaptation.RemoveXmlIndexes, "RemoveXmlIndexes", ms_group, CommonOptions.False);
+					RemoveSpatialIndexes = Options.Create<bool>(Options.Indexes.Model.Adaptation.RemoveSpatialIndexes, "RemoveSpatialIndexes", ms_group, CommonOptions.False);
+					RemoveCLRDMLTrigers = Options.Create<bool>(Options.Indexes.Model.Adaptation.RemoveCLRDMLTrigers, "RemoveCLRDMLTrigers", ms_group, CommonOptions.False);
+					ConvertDatabasePrincipalToWithoutLogin = Options.Create<bool>(Options.Indexes.Model.Adaptation.ConvertDatabasePrincipalToWithoutLogin, "ConvertDatabasePrincipalToWithoutLogin", ms_group, CommonOptions.False);
+					ConvertWindowsPrincipalToWithoutLogin = Options.Create<bool>(Options.Indexes.Model.Adaptation.ConvertWindowsPrincipalToWithoutLogin, "ConvertWindowsPrincipalToWithoutLogin", ms_group, CommonOptions.False);
 					Options.Dictionary.SuspendAliases--;
 				}
 				internal static void Initialize() {}
@@ -665,11 +665,11 @@ namespace Quest.Schema.MSSQL.Interfaces
 				public static readonly OptionInfo<bool> ScriptStatisticHistograms;
 				static ObjectToAction()
 				{
-					SchemaQualify = Options.Create(10007, "SchemaQualify", CommonOptions.Script.ObjectToAction.ms_group, CommonOptions.True);
-					ShortPartitionDataCompressionScripting = Options.Create<bool>(10002, "ShortPartitionDataCompressionScripting", CommonOptions.Script.ObjectToAction.ms_group);
-					AddUseDatabase = Options.Create<bool>(10003, "AddUseDatabase", CommonOptions.Script.ObjectToAction.ms_group);
-					UseDatabaseName = Options.Create(10004, "UseDatabaseName", CommonOptions.Script.ObjectToAction.ms_group);
-					ScriptStatisticHistograms = Options.Create<bool>(10011, "ScriptStatisticHistograms", CommonOptions.Script.ObjectToAction.ms_group);
+					SchemaQualify = Options.Create(Options.Indexes.Script.ObjectToAction.SchemaQualify, "SchemaQualify", CommonOptions.Script.ObjectToAction.ms_group, CommonOptions.True);
+					ShortPartitionDataCompressionScripting = Options.Create<bool>(Options.Indexes.Script.ObjectToAction.ShortPartitionDataCompressionScripting, "ShortPartitionDataCompressionScripting", CommonOptions.Script.ObjectToAction.ms_group);
+					AddUseDatabase = Options.Create<bool>(Options.Indexes.Script.ObjectToAction.AddUseDatabase, "AddUseDatabase", CommonOptions.Script.ObjectToAction.ms_group);
+					UseDatabaseName = Options.Create(Options.Indexes.Script.ObjectToAction.UseDatabaseName, "UseDatabaseName", CommonOptions.Script.ObjectToAction.ms_group);
+					ScriptStatisticHistograms = Options.Create<bool>(Options.Indexes.Script.ObjectToAction.ScriptStatisticHistograms, "ScriptStatisticHistograms", CommonOptions.Script.ObjectToAction.ms_group);
 					Options.Dictionary.SuspendAliases--;
 				}
 				internal static void Initialize() { }
@@ -687,8 +687,8 @@ namespace Quest.Schema.MSSQL.Interfaces
 				public static readonly OptionInfo<Interfaces.Enums.DatabaseContainment> Containment;
 				static RecreateSchema()
 				{
-					Collation = Options.Create(30001, "Collation", CommonOptions.CommonOperations.RecreateSchema.ms_group);
-					Containment = Options.Create(30002, "Containment", CommonOptions.CommonOperations.RecreateSchema.ms_group, containment => Enums.DatabaseContainment.Full);
+					Collation = Options.Create(Options.Indexes.CommonOperations.RecreateSchema.Collation, "Collation", CommonOptions.CommonOperations.RecreateSchema.ms_group);
+					Containment = Options.Create(Options.Indexes.CommonOperations.RecreateSchema.Containment, "Containment", CommonOptions.CommonOperations.RecreateSchema.ms_group, platform => Enums.DatabaseContainment.Full);
 					Options.Dictionary.SuspendAliases--;
 				}
 				internal static void Initialize() {}

@@ -296,19 +296,19 @@ namespace Quest.Schema.MSSQL.Interfaces
 
             // Only index column lists are rewritten here; any other value goes straight to the
             // base resolver unchanged.
-            var bList = value as IPropertyValue<List<IndexColumn>>;
-            if (!ReferenceEquals(bList, null))
+            var indexColumns = value as IPropertyValue<List<IndexColumn>>;
+            if (!ReferenceEquals(indexColumns, null))
             {
                 // Builds a new list instead of editing in place, so the original property value is
                 // left as it was.
-                var newList = new List<IndexColumn>(bList.Value.Count);
-                for (var i = 0; i < bList.Value.Count; i++)
+                var newList = new List<IndexColumn>(indexColumns.Value.Count);
+                for (var i = 0; i < indexColumns.Value.Count; i++)
                 {
-                    var listValue = bList.Value[i];
+                    var indexColumn = indexColumns.Value[i];
                     // Each column reference is resolved through the model's search levels, while
                     // its sort direction is copied unchanged.
-                    var resolvedColumn = model.ResolveLevels(listValue.Column, false);
-                    newList.Add(new IndexColumn { Column = resolvedColumn, SortDirection = listValue.SortDirection });
+                    var resolvedColumn = model.ResolveLevels(indexColumn.Column, false);
+                    newList.Add(new IndexColumn { Column = resolvedColumn, SortDirection = indexColumn.SortDirection });
                 }
                 value = new PropertyValue<List<IndexColumn>>(newList);
             }
