@@ -1,4 +1,5 @@
 using Quest.Schema.Common.Interfaces.Localization.Localizers.ActionType;
+using Quest.Schema.MSSQL.Interfaces.Actions;
 using resNames = Quest.Schema.MSSQL.Interfaces.Localization.Resources.ActionType.Names;
 
 namespace Quest.Schema.MSSQL.Interfaces.Localization.ActionType
@@ -11,35 +12,35 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ActionType
 			// falls through to the shared localizer.
 			switch (value)
 			{
-				case 1:
+				case ActionRecordTypes.Exec:
 					return resNames.Exec;
-				case 2:
+				case ActionRecordTypes.ChangePermission:
 					return resNames.ChangePermission;
-				case 201:
+				case ActionRecordTypes.Grant:
 					return resNames.Grant;
-				case 202:
+				case ActionRecordTypes.GrantWithGrantOption:
 					return resNames.GrantWithGrantOption;
-				case 203:
+				case ActionRecordTypes.Deny:
 					return resNames.Deny;
-				case 204:
+				case ActionRecordTypes.Revoke:
 					return resNames.Revoke;
-				case 3:
+				case ActionRecordTypes.Bind:
 					return resNames.Bind;
-				case 210:
+				case ActionRecordTypes.Unbind:
 					return resNames.Unbind;
-				case 5:
+				case ActionRecordTypes.Recompile:
 					return resNames.Recompile;
-				case 4:
+				case ActionRecordTypes.SetSessionOption:
 					return resNames.SetSessionOption;
-				case 205:
+				case ActionRecordTypes.SetSessionOptionOn:
 					return resNames.SetSessionOptionOn;
-				case 206:
+				case ActionRecordTypes.SetSessionOptionOff:
 					return resNames.SetSessionOptionOff;
-				case 207:
+				case ActionRecordTypes.SetSessionOptionNumber:
 					return resNames.SetSessionOptionNumber;
-				case 6:
+				case ActionRecordTypes.AlterAuthorization:
 					return resNames.AlterAuthorization;
-				case 7:
+				case ActionRecordTypes.Use:
 					return resNames.Use;
 			}
 

@@ -14,9 +14,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Converters
             // Null yields the enum's default value, 0, rather than an exception.
             if (ReferenceEquals(value, null)) return 0;
 
-            var index = value.Index;
-
-            switch (index)
+            switch (value.Index)
             {
                 // This index is mapped here before the base converter is called, so the User type
                 // takes precedence over whatever the base would return for it.

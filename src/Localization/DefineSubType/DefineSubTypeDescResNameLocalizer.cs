@@ -9,13 +9,13 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.DefineSubType
 		{
 			// Only bits 256 and 512 are kept, so a value of 768 (both set) or 0 (neither set)
 			// throws.
-			int id = value & 768;
+			int id = value & ObjType.Define.Mask;
 			switch(id)
 			{
-				case 256:
+				case ObjType.Define.System:
 					return Resources.DefineSubType.Descriptions.System;
 
-				case 512:
+				case ObjType.Define.User:
 					return Resources.DefineSubType.Descriptions.User;
 
 				default:

@@ -10,11 +10,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.DefineSubType
 		protected override string GetLocalizedItem(int value ) {
 			// Only bits 256 and 512 are kept, so any lower bits of the value do not affect the
 			// name chosen.
-			int subType = value & 768;
+			int subType = value & ObjType.Define.Mask;
 			switch( subType )
 			{
-				case 256:		return Names.System;
-				case 512:		return Names.User;
+				case ObjType.Define.System:		return Names.System;
+				case ObjType.Define.User:		return Names.User;
 				default:
 					// Neither bit set, or both set (768), lands here and throws.
 					throw new ApplicationException("Wrong logical branch.");

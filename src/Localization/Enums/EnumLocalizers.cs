@@ -41,11 +41,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
             ms_dataCompressionsLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<DataCompressions>>(Generate<DataCompressions>(GetDataCompressionsStringValue));
             ms_tessellationSchemesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<TessellationSchemes>>(Generate<TessellationSchemes>(GetTessellationSchemesStringValue));
             ms_spatialGridDensitiesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<SpatialGridDensities >>(Generate<SpatialGridDensities>(GetSpatialGridDensitiesStringValue));
-            ms_executePrincipalTypesLocalizerLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<ExecutePrincipalTypes>>(Generate<ExecutePrincipalTypes>(GetExecutePrincipalTypesStringValue));
-            ms_encryptTypesLocalizerLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<EncryptTypes>>(Generate<EncryptTypes>(GetEncryptTypesStringValue));
+            ms_executePrincipalTypesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<ExecutePrincipalTypes>>(Generate<ExecutePrincipalTypes>(GetExecutePrincipalTypesStringValue));
+            ms_encryptTypesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<EncryptTypes>>(Generate<EncryptTypes>(GetEncryptTypesStringValue));
 
-            ms_eventTypesLocalizerLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<EventTypes>>(Generate<EventTypes>(GetEventTypesStringValue));
-            ms_asymmetricKeyAlgorithmsLocalizerLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<AsymmetricKeyAlgorithms>>(Generate<AsymmetricKeyAlgorithms>(GetAsymmetricKeyAlgorithmsStringValue));
+            ms_eventTypesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<EventTypes>>(Generate<EventTypes>(GetEventTypesStringValue));
+            ms_asymmetricKeyAlgorithmsLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<AsymmetricKeyAlgorithms>>(Generate<AsymmetricKeyAlgorithms>(GetAsymmetricKeyAlgorithmsStringValue));
 
             ms_permissionSetTypesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<PermissionSetTypes>>(Generate<PermissionSetTypes>(GetPermissionSetTypesStringValue));
             ms_sideBoundaryTypesLocalizer = new ThreadSafeObjectHolder<EnumLocalizer<SideBoundaryTypes>>(Generate<SideBoundaryTypes>(GetSideBoundaryTypesStringValue));
@@ -142,13 +142,13 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         public static EnumLocalizer<ExecutePrincipalTypes> ExecutePrincipalTypesLocalizer
         {
             [DebuggerStepThrough]
-            get { return ms_executePrincipalTypesLocalizerLocalizer.Value; }
+            get { return ms_executePrincipalTypesLocalizer.Value; }
         }
 
         public static EnumLocalizer<EncryptTypes> EncryptTypesLocalizer
         {
             [DebuggerStepThrough]
-            get { return ms_encryptTypesLocalizerLocalizer.Value; }
+            get { return ms_encryptTypesLocalizer.Value; }
         }
 
         public static EnumLocalizer<TriggerExecuteTypes> TriggerExecuteTypesLocalizer {
@@ -164,7 +164,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         public static EnumLocalizer<EventTypes> EventTypesLocalizer {
             [DebuggerStepThrough]
             get {
-                return ms_eventTypesLocalizerLocalizer.Value; ; 
+                return ms_eventTypesLocalizer.Value;
             }
         }
 
@@ -176,7 +176,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         public static EnumLocalizer<AsymmetricKeyAlgorithms> AsymmetricKeyAlgorithmsLocalizer {
             [DebuggerStepThrough]
             get {
-                return ms_asymmetricKeyAlgorithmsLocalizerLocalizer.Value; ; 
+                return ms_asymmetricKeyAlgorithmsLocalizer.Value;
             }
         }
 
@@ -188,21 +188,21 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         public static EnumLocalizer<PermissionSetTypes> PermissionSetTypesLocalizer {
             [DebuggerStepThrough]
             get {
-                return ms_permissionSetTypesLocalizer.Value; ; 
+                return ms_permissionSetTypesLocalizer.Value;
             }
         }
 
         public static EnumLocalizer<SideBoundaryTypes> SideBoundaryTypesLocalizer {
             [DebuggerStepThrough]
             get {
-                return ms_sideBoundaryTypesLocalizer.Value; ; 
+                return ms_sideBoundaryTypesLocalizer.Value;
             }
         }
 
         public static EnumLocalizer<SortDirectionTypes> SortDirectionTypesLocalizer {
             [DebuggerStepThrough]
             get {
-                return ms_sortDirectionTypesLocalizer.Value; ; 
+                return ms_sortDirectionTypesLocalizer.Value;
             }
         }
 
@@ -264,9 +264,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// throw.
         /// </summary>
         private static string GetDatabaseContainmentStringValue(Interfaces.Enums.DatabaseContainment value) {
-            DatabaseContainment retval = value;
-
-            switch (retval) {
+            switch (value) {
                 
                 case DatabaseContainment.None:
                     return EnumValues.DatabaseContainment_None;
@@ -287,9 +285,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         }
 
         private static string GetChangeTrackingTypesStringValue(Interfaces.Enums.ChangeTrackingTypes value) {
-            ChangeTrackingTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case ChangeTrackingTypes.Auto:
                     return EnumValues.ChangeTrackingTypes_Auto;
@@ -310,9 +306,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// None has its own display string, so an unset isolation level can still be shown.
         /// </summary>
         private static string GetTransactionIsolationLevelsStringValue(TransactionIsolationLevels value) {
-            TransactionIsolationLevels retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case TransactionIsolationLevels.None:
                     return EnumValues.TransactionIsolationLevels_None;
@@ -344,9 +338,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// to the default branch and throws.
         /// </summary>
         private static string GetFipsFlagsStringValue(FipsFlags value) {
-            FipsFlags retval = value;
-
-            switch (retval) {
+            switch (value) {
                 case FipsFlags.None:
                     return EnumValues.FipsFlags_None;
 
@@ -369,9 +361,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         }
        
         private static string GetDataCompressionsStringValue(DataCompressions value) {
-            DataCompressions retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case DataCompressions.None:
                     return EnumValues.DataCompressions_None;
@@ -396,9 +386,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// going through the localizer.
         /// </summary>
         public static string GetTessellationSchemesStringValue(TessellationSchemes value) {
-            TessellationSchemes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case TessellationSchemes.GeometryGrid:
                     return EnumValues.TessellationSchemes_GeometryGrid;
@@ -420,9 +408,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
 
 
         private static string GetSpatialGridDensitiesStringValue(SpatialGridDensities value) {
-            SpatialGridDensities retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case SpatialGridDensities.Low:
                     return EnumValues.SpatialGridDensities_Low;
@@ -445,9 +431,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetLockEscalationTypesStringValue(LockEscalationTypes value) {
-            LockEscalationTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case LockEscalationTypes.Auto:
                     return EnumValues.LockEscalationTypes_Auto;
@@ -473,9 +457,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// This method is also public and can be called directly.
         /// </summary>
         public static string GetXmlSecondaryIndexTypesStringValue(XmlSecondaryIndexTypes value) {
-            XmlSecondaryIndexTypes retval = value;
-
-            switch (retval)
+            switch (value)
             {
 
                 case XmlSecondaryIndexTypes.Value:
@@ -499,9 +481,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetExecutePrincipalTypesStringValue(ExecutePrincipalTypes value) {
-            ExecutePrincipalTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case ExecutePrincipalTypes.AsCaller:
                     return EnumValues.ExecutePrincipalTypes_AsCaller;
@@ -528,9 +508,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetEncryptTypesStringValue(EncryptTypes value) {
-            EncryptTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case EncryptTypes.None:
                     return EnumValues.EncryptTypes_None;
@@ -563,9 +541,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// displayed, even if the resource string exists.
         /// </summary>
         private static string GetEventTypesStringValue(EventTypes value) {
-            EventTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case EventTypes.None: return EnumValues.EventTypes_None; 
                 case EventTypes.INSERT: return EnumValues.EventTypes_INSERT;
@@ -767,9 +743,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetAsymmetricKeyAlgorithmsStringValue(AsymmetricKeyAlgorithms value) {
-            AsymmetricKeyAlgorithms retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case AsymmetricKeyAlgorithms.None:
                     return EnumValues.AsymmetricKeyAlgorithms_None;
@@ -794,9 +768,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetPermissionSetTypesStringValue(PermissionSetTypes value) {
-            PermissionSetTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case PermissionSetTypes.None:
                     return EnumValues.PermissionSetTypes_None;
@@ -821,9 +793,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetSideBoundaryTypesStringValue(SideBoundaryTypes value) {
-            SideBoundaryTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case SideBoundaryTypes.Left:
                      return EnumValues.SideBoundaryTypes_Left;
@@ -842,9 +812,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetSortDirectionTypesStringValue(SortDirectionTypes value) {
-            SortDirectionTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case SortDirectionTypes.Undefined:
                      return EnumValues.SortDirectionTypes_Undefined;
@@ -866,9 +834,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetFKActionTypesStringValue(FKActionTypes value) {
-            FKActionTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case FKActionTypes.NoAction:
                      return EnumValues.FKActionTypes_NoAction;
@@ -897,9 +863,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// differently from the other keys in this switch.
         /// </summary>
         private static string GetPermissionTypesStringValue(PermissionTypes value) {
-            PermissionTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
                 
                 case PermissionTypes.None: return EnumValues.PermissionTypes_None;
                 case PermissionTypes.ALL_PRIVILEGES: return EnumValues.PermissionTypes_AllPrivileges;
@@ -1013,9 +977,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// ScanSampleNumberTypes. A key must be renamed together with its resource entry.
         /// </summary>
         private static string GetScanSimpleNumberTypesStringValue(ScanSampleNumberTypes value) {
-            ScanSampleNumberTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case ScanSampleNumberTypes.Percents:
                      return EnumValues.ScanSimpleNumberTypes_Percents;
@@ -1034,9 +996,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         #region Methods.Private
 
         private static string GetScanModesStringValue(ScanModes value) {
-            ScanModes retval = value;
-
-            switch (retval) {
+            switch (value) {
                 
                 case ScanModes.Full:
                      return EnumValues.ScanModes_Full;
@@ -1061,9 +1021,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// Only For, After and InsteadOf have display names. Any other value throws.
         /// </summary>
         private static string GetTriggerExecuteTypesValue(TriggerExecuteTypes value) {
-            TriggerExecuteTypes retval = value;
-
-            switch (retval) {
+            switch (value) {
 
                 case TriggerExecuteTypes.For:
                      return EnumValues.TriggerExecuteTypes_For;
@@ -1088,10 +1046,10 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Enums
         /// All holder fields are assigned once, in the static constructor, and are never replaced.
         /// Later code only reads their Value.
         /// </summary>
-        private static readonly ThreadSafeObjectHolder<EnumLocalizer<AsymmetricKeyAlgorithms>> ms_asymmetricKeyAlgorithmsLocalizerLocalizer;
-        private static readonly ThreadSafeObjectHolder<EnumLocalizer<EncryptTypes>> ms_encryptTypesLocalizerLocalizer;
-        private static readonly ThreadSafeObjectHolder<EnumLocalizer<EventTypes>> ms_eventTypesLocalizerLocalizer;
-        private static readonly ThreadSafeObjectHolder<EnumLocalizer<ExecutePrincipalTypes>> ms_executePrincipalTypesLocalizerLocalizer;
+        private static readonly ThreadSafeObjectHolder<EnumLocalizer<AsymmetricKeyAlgorithms>> ms_asymmetricKeyAlgorithmsLocalizer;
+        private static readonly ThreadSafeObjectHolder<EnumLocalizer<EncryptTypes>> ms_encryptTypesLocalizer;
+        private static readonly ThreadSafeObjectHolder<EnumLocalizer<EventTypes>> ms_eventTypesLocalizer;
+        private static readonly ThreadSafeObjectHolder<EnumLocalizer<ExecutePrincipalTypes>> ms_executePrincipalTypesLocalizer;
         private static readonly ThreadSafeObjectHolder<EnumLocalizer<FKActionTypes>> ms_fkActionTypesLocalizer;
         private static readonly ThreadSafeObjectHolder<EnumLocalizer<PermissionSetTypes>> ms_permissionSetTypesLocalizer;
         private static readonly ThreadSafeObjectHolder<EnumLocalizer<PermissionTypes>> ms_permissionTypesLocalizer;

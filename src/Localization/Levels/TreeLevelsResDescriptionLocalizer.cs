@@ -1,6 +1,7 @@
 using System;
 using Quest.Schema.MSSQL.Interfaces.Localization.Resources.Levels;
 using Quest.Shared.Localization;
+using MSSQLLevels = Quest.Schema.MSSQL.Interfaces.Levels;
 
 namespace Quest.Schema.MSSQL.Interfaces.Localization.Levels
 {
@@ -15,16 +16,15 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Levels
         /// </summary>
         protected override string GetLocalizedItem(byte value)
         {
-            var level = value;
-            switch (level)
+            switch (value)
             {
-                case 1:
+                case MSSQLLevels.Tree:
                     return DescriptionNames.Tree;
 
-                case 2:
+                case MSSQLLevels.Server:
                     return DescriptionNames.Server;
 
-                case 3:
+                case MSSQLLevels.Database:
                     return DescriptionNames.Database;
 
                 default:

@@ -93,27 +93,27 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.Messaging
             {
                 // Type arguments are search levels, so they reuse the shared search-levels
                 // localizer from the base class.
-                case 5:
+                case MsgArguments.Indexes.Type:
                     return Wrap(MsgArguments.Type,
                                 new ValueLocalizer<SearchLevels<string>>(
                                     SearchLevelsLocalizer));
 
-                case 1:
+                case MsgArguments.Indexes.Permission:
                     return Wrap(MsgArguments.Permission,
                                 new ValueLocalizer<PermissionTypes>(
                                     m_permissionLocalizer));
 
                 // Old and new data type names are shown as plain text without translation.
-                case 2:
+                case MsgArguments.Indexes.DataTypeOld:
                     return Wrap(MsgArguments.DataTypeOld,
                                 new TextLocalizer());
 
-                case 3:
+                case MsgArguments.Indexes.DataTypeNew:
                     return Wrap(MsgArguments.DataTypeNew,
                                 new TextLocalizer());
 
                 // Index 4 needs the native types localizer from the constructor to be set.
-                case 4:
+                case MsgArguments.Indexes.NativeType:
                     return Wrap(MsgArguments.NativeType,
                                 new ValueLocalizer<NativeTypes>(
                                     m_nativeTypesLocalizer));

@@ -37,430 +37,430 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectProperties
                 // number, and a switch matches by value. New cases can go anywhere as long as no
                 // index appears twice, since C# rejects duplicate case labels at compile time.
                 // Keep them within the short range of Index.
-                case 44:
+                case ObjProperty.Indexes.Define:
                     return Names.Define;
-                case 99:
+                case ObjProperty.Indexes.Language:
                     return Names.Language;
-                case 176:
+                case ObjProperty.Indexes.SubType:
                     return Names.SubType;
-                case 13:
+                case ObjProperty.Indexes.AuthorizationPrincipal:
                     return Names.AuthorizationPrincipal;
-                case 120:
+                case ObjProperty.Indexes.Name:
                     return Names.Name;
-                case 125:
+                case ObjProperty.Indexes.NullOnNullInput:
                     return Names.NullOnNullInput;
-                case 128:
+                case ObjProperty.Indexes.OrderIndex:
                     return Names.OrderIndex;
-                case 94:
+                case ObjProperty.Indexes.IsSystemNamed:
                     return Names.IsSystemNamed;
-                case 80:
+                case ObjProperty.Indexes.IsDisabled:
                     return Names.IsDisabled;
-                case 84:
+                case ObjProperty.Indexes.IsNotForReplication:
                     return Names.IsNotForReplication;
-                case 85:
+                case ObjProperty.Indexes.IsNotTrusted:
                     return Names.IsNotTrusted;
-                case 124:
+                case ObjProperty.Indexes.NoStatsRecompute:
                     return Names.NoStatsRecompute;
-                case 180:
+                case ObjProperty.Indexes.Type:
                     return Names.Type;
-                case 40:
+                case ObjProperty.Indexes.Default:
                     return Names.Default;
-                case 158:
+                case ObjProperty.Indexes.Rule:
                     return Names.Rule;
-                case 191:
+                case ObjProperty.Indexes.XmlCollection:
                     return Names.XmlCollection;
-                case 86:
+                case ObjProperty.Indexes.IsNullable:
                     return Names.IsNullable;
-                case 103:
+                case ObjProperty.Indexes.Length:
                     return Names.Length;
-                case 143:
+                case ObjProperty.Indexes.Precision:
                     return Names.Precision;
-                case 159:
+                case ObjProperty.Indexes.Scale:
                     return Names.Scale;
-                case 32:
+                case ObjProperty.Indexes.Collation:
                     return Names.Collation;
-                case 97:
+                case ObjProperty.Indexes.IsXMLDocument:
                     return Names.IsXMLDocument;
-                case 121:
+                case ObjProperty.Indexes.NativeType:
                     return Names.NativeType;
-                case 9:
+                case ObjProperty.Indexes.Assembly:
                     return Names.Assembly;
-                case 30:
+                case ObjProperty.Indexes.Class:
                     return Names.Class;
-                case 116:
+                case ObjProperty.Indexes.Method:
                     return Names.Method;
-                case 87:
+                case ObjProperty.Indexes.IsPadded:
                     return Names.IsPadded;
-                case 65:
+                case ObjProperty.Indexes.FillFactor:
                     return Names.FillFactor;
-                case 4:
+                case ObjProperty.Indexes.AllowPageLocks:
                     return Names.AllowPageLocks;
-                case 5:
+                case ObjProperty.Indexes.AllowRowLocks:
                     return Names.AllowRowLocks;
-                case 78:
+                case ObjProperty.Indexes.IsClustered:
                     return Names.IsClustered;
-                case 72:
+                case ObjProperty.Indexes.IgnoreDupKey:
                     return Names.IgnoreDupKey;
-                case 95:
+                case ObjProperty.Indexes.IsUnique:
                     return Names.IsUnique;
-                case 38:
+                case ObjProperty.Indexes.Dataspace:
                     return Names.Dataspace;
-                case 144:
+                case ObjProperty.Indexes.PrimaryXmlIndex:
                     return Names.PrimaryXmlIndex;
-                case 47:
+                case ObjProperty.Indexes.DependedKey:
                     return Names.DependedKey;
-                case 52:
+                case ObjProperty.Indexes.Encrypted:
                     return Names.Encrypted;
-                case 17:
+                case ObjProperty.Indexes.Body:
                     return Names.Body;
-                case 148:
+                case ObjProperty.Indexes.QuotedIdentifier:
                     return Names.QuotedIdentifier;
-                case 8:
+                case ObjProperty.Indexes.AnsiNulls:
                     return Names.AnsiNulls;
-                case 163:
+                case ObjProperty.Indexes.Schemabound:
                     return Names.Schemabound;
-                case 179:
+                case ObjProperty.Indexes.TriggerExecuteType:
                     return Names.TriggerExecuteType;
-                case 54:
+                case ObjProperty.Indexes.ExecutePrincipal:
                     return Names.ExecutePrincipal;
-                case 55:
+                case ObjProperty.Indexes.ExecutePrincipalType:
                     return Names.ExecutePrincipalType;
-                case 91:
+                case ObjProperty.Indexes.IsReplicated:
                     return Names.IsReplicated;
-                case 92:
+                case ObjProperty.Indexes.IsRowGUID:
                     return Names.IsRowGUID;
-                case 147:
+                case ObjProperty.Indexes.PvtKeyEncryptionType:
                     return Names.PvtKeyEncryptionType;
                 // The resource member is named SHACash and is referenced by that exact name.
-                case 167:
+                case ObjProperty.Indexes.SHACash:
                     return Names.SHACash;
-                case 100:
+                case ObjProperty.Indexes.LanguageLocalize:
                     return Names.LanguageLocalize;
-                case 41:
+                case ObjProperty.Indexes.DefaultDatabase:
                     return Names.DefaultDatabase;
-                case 46:
+                case ObjProperty.Indexes.DenyWindowsLogin:
                     return Names.DenyWindowsLogin;
-                case 70:
+                case ObjProperty.Indexes.HasAccess:
                     return Names.HasAccess;
-                case 83:
+                case ObjProperty.Indexes.IsLocked:
                     return Names.IsLocked;
-                case 88:
+                case ObjProperty.Indexes.IsPasswordExpired:
                     return Names.IsPasswordExpired;
-                case 119:
+                case ObjProperty.Indexes.MustChangePassword:
                     return Names.MustChangePassword;
-                case 35:
+                case ObjProperty.Indexes.CredentialName:
                     return Names.CredentialName;
-                case 27:
+                case ObjProperty.Indexes.CertificateName:
                     return Names.CertificateName;
-                case 12:
+                case ObjProperty.Indexes.AsymmetricKeyName:
                     return Names.AsymmetricKeyName;
-                case 136:
+                case ObjProperty.Indexes.PasswordExpirationEnabled:
                     return Names.PasswordExpirationEnabled;
-                case 139:
+                case ObjProperty.Indexes.PasswordPolicyEnforced:
                     return Names.PasswordPolicyEnforced;
-                case 168:
+                case ObjProperty.Indexes.SID:
                     return Names.SID;
-                case 93:
+                case ObjProperty.Indexes.IssuerName:
                     return Names.IssuerName;
-                case 28:
+                case ObjProperty.Indexes.CertSerialNumber:
                     return Names.CertSerialNumber;
-                case 175:
+                case ObjProperty.Indexes.Subject:
                     return Names.Subject;
-                case 76:
+                case ObjProperty.Indexes.IsActiveForBeginDialog:
                     return Names.IsActiveForBeginDialog;
-                case 56:
+                case ObjProperty.Indexes.ExpiryDate:
                     return Names.ExpiryDate;
-                case 173:
+                case ObjProperty.Indexes.StartDate:
                     return Names.StartDate;
-                case 79:
+                case ObjProperty.Indexes.IsDefault:
                     return Names.IsDefault;
-                case 90:
+                case ObjProperty.Indexes.IsReadOnly:
                     return Names.IsReadOnly;
-                case 53:
+                case ObjProperty.Indexes.EventType:
                     return Names.EventType;
-                case 185:
+                case ObjProperty.Indexes.Value:
                     return Names.Value;
-                case 102:
+                case ObjProperty.Indexes.LargeValueTypesOutOfRow:
                     return Names.LargeValueTypesOutOfRow;
-                case 109:
+                case ObjProperty.Indexes.LOBDataspace:
                     return Names.LOBDataSpace;
-                case 39:
+                case ObjProperty.Indexes.DataspaceIndex:
                     return Names.DataSpaceIndex;
-                case 178:
+                case ObjProperty.Indexes.TextInRowLimit:
                     return Names.TextInRowLimit;
-                case 111:
+                case ObjProperty.Indexes.LockOnBulkLoad:
                     return Names.LockOnBulkLoad;
                 // The resource member is spelled Algoritm, and the case must match that spelling
                 // exactly as it exists in Names.
-                case 2:
+                case ObjProperty.Indexes.Algoritm:
                     return Names.Algoritm;
-                case 98:
+                case ObjProperty.Indexes.KeyLength:
                     return Names.KeyLength;
-                case 146:
+                case ObjProperty.Indexes.PublicKey:
                     return Names.PublicKey;
-                case 43:
+                case ObjProperty.Indexes.DefaultValue:
                     return Names.DefaultValue;
-                case 151:
+                case ObjProperty.Indexes.ReferencedIndex:
                     return Names.ReferencedIndex;
-                case 77:
+                case ObjProperty.Indexes.IsBinaryOrdered:
                     return Names.IsBinaryOrdered;
-                case 82:
+                case ObjProperty.Indexes.IsFixedLength:
                     return Names.IsFixedLength;
-                case 145:
+                case ObjProperty.Indexes.ProgId:
                     return Names.ProgId;
-                case 10:
+                case ObjProperty.Indexes.AssemblyQualifiedName:
                     return Names.AssemblyQualifiedName;
-                case 96:
+                case ObjProperty.Indexes.IsVisible:
                     return Names.IsVisible;
-                case 31:
+                case ObjProperty.Indexes.CLRName:
                     return Names.CLRName;
-                case 142:
+                case ObjProperty.Indexes.PermissionSet:
                     return Names.PermissionSet;
-                case 49:
+                case ObjProperty.Indexes.DllFile:
                     return Names.DllFile;
-                case 48:
+                case ObjProperty.Indexes.DependentContents:
                     return Names.DependentContents;
-                case 58:
+                case ObjProperty.Indexes.FilePath:
                     return Names.FilePath;
-                case 188:
+                case ObjProperty.Indexes.WithNoDependents:
                     return Names.WithNoDependents;
-                case 169:
+                case ObjProperty.Indexes.SideBoundary:
                     return Names.SideBoundary;
-                case 34:
+                case ObjProperty.Indexes.CountCreatedPartition:
                     return Names.CountCreatedPartition;
-                case 129:
+                case ObjProperty.Indexes.OwnerHolder:
                     return Names.OwnerHolder;
-                case 15:
+                case ObjProperty.Indexes.BaseObjectSearchLevels:
                     return Names.BaseObjectSearchLevels;
-                case 170:
+                case ObjProperty.Indexes.SortDirection:
                     return Names.SortDirection;
-                case 89:
+                case ObjProperty.Indexes.IsPersisted:
                     return Names.IsPersisted;
-                case 164:
+                case ObjProperty.Indexes.Seed:
                     return Names.Seed;
-                case 73:
+                case ObjProperty.Indexes.Increment:
                     return Names.Increment;
-                case 154:
+                case ObjProperty.Indexes.RefTable:
                     return Names.RefTable;
-                case 184:
+                case ObjProperty.Indexes.UpdateRefAction:
                     return Names.UpdateRefAction;
-                case 45:
+                case ObjProperty.Indexes.DeleteRefAction:
                     return Names.DeleteRefAction;
-                case 149:
+                case ObjProperty.Indexes.Range:
                     return Names.Range;
-                case 68:
+                case ObjProperty.Indexes.Function:
                     return Names.Function;
-                case 57:
+                case ObjProperty.Indexes.FileGroups:
                     return Names.FileGroups;
-                case 6:
+                case ObjProperty.Indexes.AllPartitionInOne:
                     return Names.AllPartitionInOne;
-                case 69:
+                case ObjProperty.Indexes.Grantor:
                     return Names.Grantor;
-                case 141:
+                case ObjProperty.Indexes.Permission:
                     return Names.Permission;
-                case 153:
+                case ObjProperty.Indexes.ReferencedPrincipal:
                     return Names.ReferencedPrincipal;
-                case 189:
+                case ObjProperty.Indexes.WithoutLoginOption:
                     return Names.WithoutLoginOption;
-                case 112:
+                case ObjProperty.Indexes.Login:
                     return Names.Login;
-                case 26:
+                case ObjProperty.Indexes.Certificate:
                     return Names.Certificate;
-                case 11:
+                case ObjProperty.Indexes.AsymmetricKey:
                     return Names.AsymmetricKey;
-                case 42:
+                case ObjProperty.Indexes.DefaultSchema:
                     return Names.DefaultSchema;
-                case 33:
+                case ObjProperty.Indexes.Content:
                     return Names.Content;
-                case 152:
+                case ObjProperty.Indexes.ReferencedLogin:
                     return Names.ReferencedLogin;
-                case 155:
+                case ObjProperty.Indexes.RefTableColumn:
                     return Names.RefTableColumn;
-                case 150:
+                case ObjProperty.Indexes.ReferencedColumn:
                     return Names.ReferencedColumn;
-                case 132:
+                case ObjProperty.Indexes.PartitionColumn:
                     return Names.PartitionColumn;
-                case 135:
+                case ObjProperty.Indexes.Password:
                     return Names.Password;
-                case 137:
+                case ObjProperty.Indexes.PasswordIsHashed:
                     return Names.PasswordIsHashed;
-                case 138:
+                case ObjProperty.Indexes.PasswordOld:
                     return Names.PasswordOld;
-                case 160:
+                case ObjProperty.Indexes.ScanMode:
                     return Names.ScanMode;
-                case 161:
+                case ObjProperty.Indexes.ScanSampleNumber:
                     return Names.ScanSimpleNumber;
-                case 162:
+                case ObjProperty.Indexes.ScanSampleNumberType:
                     return Names.ScanSimpleNumberType;
-                case 174:
+                case ObjProperty.Indexes.StatsStream:
                     return Names.StatStream;
-                case 182:
+                case ObjProperty.Indexes.UncheckedData:
                     return Names.UncheckedData;
-                case 50:
+                case ObjProperty.Indexes.DropAllFiles:
                     return Names.DropAllFiles;
-                case 172:
+                case ObjProperty.Indexes.SplitPartition:
                     return Names.SplitPartition;
                 // The resource member is spelled MergePartiton, and the reference has to use that
                 // exact spelling to compile.
-                case 115:
+                case ObjProperty.Indexes.MergePartiton:
                     return Names.MergePartiton;
-                case 122:
+                case ObjProperty.Indexes.NextUsedFilegroup:
                     return Names.NextUsedFilegroup;
-                case 118:
+                case ObjProperty.Indexes.MovedObject:
                     return Names.MovedObject;
-                case 134:
+                case ObjProperty.Indexes.PartitionNumber:
                     return Names.PartitionNumber;
-                case 108:
+                case ObjProperty.Indexes.LOBCompaction:
                     return Names.LOBCompaction;
-                case 113:
+                case ObjProperty.Indexes.MaxDOP:
                     return Names.MaxDOP;
-                case 171:
+                case ObjProperty.Indexes.SortInTempDb:
                     return Names.SortInTempDb;
-                case 127:
+                case ObjProperty.Indexes.Online:
                     return Names.Online;
-                case 7:
+                case ObjProperty.Indexes.AlterIndexType:
                     return Names.AlterIndexType;
-                case 123:
+                case ObjProperty.Indexes.NoCredential:
                     return Names.NoCredential;
-                case 183:
+                case ObjProperty.Indexes.Unlock:
                     return Names.Unlock;
-                case 126:
+                case ObjProperty.Indexes.OldPassword:
                     return Names.OldPassword;
-                case 74:
+                case ObjProperty.Indexes.IndexFilter:
                     return Names.IndexFilter;
-                case 192:
+                case ObjProperty.Indexes.XmlSecondaryIndexType:
                     return Names.XmlSecondaryIndexType;
-                case 177:
+                case ObjProperty.Indexes.TessellationScheme:
                     return Names.TessellationScheme;
-                case 20:
+                case ObjProperty.Indexes.BoundingBoxXMin:
                     return Names.BoundingBoxXMin;
-                case 19:
+                case ObjProperty.Indexes.BoundingBoxXMax:
                     return Names.BoundingBoxXMax;
-                case 22:
+                case ObjProperty.Indexes.BoundingBoxYMin:
                     return Names.BoundingBoxYMin;
-                case 21:
+                case ObjProperty.Indexes.BoundingBoxYMax:
                     return Names.BoundingBoxYMax;
-                case 104:
+                case ObjProperty.Indexes.Level1Grid:
                     return Names.Level1Grid;
-                case 105:
+                case ObjProperty.Indexes.Level2Grid:
                     return Names.Level2Grid;
-                case 106:
+                case ObjProperty.Indexes.Level3Grid:
                     return Names.Level3Grid;
-                case 107:
+                case ObjProperty.Indexes.Level4Grid:
                     return Names.Level4Grid;
-                case 25:
+                case ObjProperty.Indexes.CellsPerObject:
                     return Names.CellsPerObject;
-                case 75:
+                case ObjProperty.Indexes.Inline:
                     return Names.Inline;
-                case 59:
+                case ObjProperty.Indexes.FilestreamDataspace:
                     return Names.FilestreamDataspace;
-                case 71:
+                case ObjProperty.Indexes.HasVarDecimalStorageFormat:
                     return Names.HasVarDecimalStorageFormat;
-                case 110:
+                case ObjProperty.Indexes.LockEscalation:
                     return Names.LockEscalation;
-                case 3:
+                case ObjProperty.Indexes.AliasedUser:
                     return Names.AliasedUser;
-                case 140:
+                case ObjProperty.Indexes.Path:
                     return Names.Path;
-                case 1:
+                case ObjProperty.Indexes.AccentSensitivity:
                     return Names.AccentSensitivity;
-                case 66:
+                case ObjProperty.Indexes.FullTextCatalog:
                     return Names.FullTextCatalog;
-                case 67:
+                case ObjProperty.Indexes.FullTextStopList:
                     return Names.FullTextStopList;
-                case 181:
+                case ObjProperty.Indexes.TypeColumn:
                     return Names.TypeColumn;
-                case 157:
+                case ObjProperty.Indexes.RowsCount:
                     return Names.RowsCount;
-                case 51:
+                case ObjProperty.Indexes.DropExisting:
                     return Names.DropExisting;
-                case 131:
+                case ObjProperty.Indexes.ParentObject:
                     return Names.ParentObject;
-                case 187:
+                case ObjProperty.Indexes.WithAppend:
                     return Names.WithAppend;
-                case 190:
+                case ObjProperty.Indexes.WithValues:
                     return Names.WithValues;
                 // Index 101 shares the Language label with index 99, so the two properties display
                 // the same text. Changing one of them means splitting them into separate resource
                 // entries.
-                case 101:
+                case ObjProperty.Indexes.LanguageName:
                     return Names.Language;
-                case 16:
+                case ObjProperty.Indexes.BaseStopList:
                     return Names.BaseStopList;
                 // Index 18 shares the Body label with index 17, so both indices show identical
                 // text.
-                case 18:
+                case ObjProperty.Indexes.BodyPart:
                     return Names.Body;
-                case 29:
+                case ObjProperty.Indexes.ChangeTracking:
                     return Names.ChangeTracking;
-                case 14:
+                case ObjProperty.Indexes.BackgroundUpdateFullTextIndex:
                     return Names.BackgroundUpdateFullTextIndex;
-                case 81:
+                case ObjProperty.Indexes.IsFileTableConstraint:
                     return Names.IsFileTableConstraint;
-                case 117:
+                case ObjProperty.Indexes.MinValue:
                     return Names.MinValue;
-                case 114:
+                case ObjProperty.Indexes.MaxValue:
                     return Names.MaxValue;
-                case 36:
+                case ObjProperty.Indexes.CurrentValue:
                     return Names.StartWith;
-                case 166:
+                case ObjProperty.Indexes.SequenceIncrementBy:
                     return Names.IncrementBy;
-                case 37:
+                case ObjProperty.Indexes.Cycle:
                     return Names.Cycle;
-                case 23:
+                case ObjProperty.Indexes.Cache:
                     return Names.Cache;
-                case 24:
+                case ObjProperty.Indexes.CacheSize:
                     return Names.CacheSize;
-                case 165:
+                case ObjProperty.Indexes.SequenceCurrentValue:
                     return Names.SequenceCurrentValue;
-                case 156:
+                case ObjProperty.Indexes.Restart:
                     return Names.Restart;
                 // Indices 193 to 206 form a consecutive run at the end of the switch. The next
                 // unused number after this block is 207, but any index not listed here must still
                 // get a case before it can be displayed.
-                case 193:
+                case ObjProperty.Indexes.Columns:
                     return Names.Columns;
-                case 194:
+                case ObjProperty.Indexes.RefColumns:
                     return Names.RefColumns;
-                case 195:
+                case ObjProperty.Indexes.IncludedColumns:
                     return Names.IncludedColumns;
-                case 196:
+                case ObjProperty.Indexes.IndexedColumns:
                     return Names.IndexedColumns;
-                case 197:
+                case ObjProperty.Indexes.StatisticalSemantics:
                     return Names.StatisticalSemantics;
-                case 198:
+                case ObjProperty.Indexes.Partitions:
                     return Names.Partitions;
-                case 199:
+                case ObjProperty.Indexes.TriggerEvents:
                     return Names.TriggerEvents;
-                case 200:
+                case ObjProperty.Indexes.StatisticFilter:
                     return Names.StatisticFilter;
-                case 201:
+                case ObjProperty.Indexes.FederatedColumn:
                     return Names.FederatedColumn;
-                case 202:
+                case ObjProperty.Indexes.FederatedDistribution:
                     return Names.FederatedDistribution;
-                case 203:
+                case ObjProperty.Indexes.BoundaryValues:
                     return Names.BoundaryValues;
-                case 204:
+                case ObjProperty.Indexes.BoundaryValue:
                     return Names.BoundaryValue;
-                case 205:
+                case ObjProperty.Indexes.IsHighBorder:
                     return Names.IsHighBorder;
-                case 206:
+                case ObjProperty.Indexes.IsDrop:
                     return Names.IsDrop;
-                case 60:
+                case ObjProperty.Indexes.FileTableCollateFilename:
                     return Names.FileTableCollateFilename;
-                case 61:
+                case ObjProperty.Indexes.FileTableDirectory:
                     return Names.FileTableDirectory;
-                case 62:
+                case ObjProperty.Indexes.FileTableFullpathUniqueConstraintName:
                     return Names.FileTableFullpathUniqueConstraintName;
-                case 63:
+                case ObjProperty.Indexes.FileTablePrimaryKeyConstraintName:
                     return Names.FileTablePrimaryKeyConstraintName;
-                case 64:
+                case ObjProperty.Indexes.FileTableStreamidUniqueConstraintName:
                     return Names.FileTableStreamidUniqueConstraintName;
-                case 130:
+                case ObjProperty.Indexes.PagesCount:
                     return Names.PageCount;
-                case 133:
+                case ObjProperty.Indexes.PartitionCompression:
                     return Names.PartitionCompression;
-                case 186:
+                case ObjProperty.Indexes.WindowsPrincipalName:
                     return Names.WindowsPrincipalName;
                 default:
                     // Any index without a case ends up here, so every new property index needs its

@@ -24,11 +24,10 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectType
             var mainBits = value & 2147467264;
             // The subtype is 0-31 and refines only the kinds that switch on it below. Other kinds
             // ignore it.
-            var subBits = value & 31;
+            var subBits = value & ObjType.Sub.Mask;
             // 768 keeps bits 8 and 9, so the result is 0, 256, 512 or 768. Only the type branch
             // reads it.
-            var level3 = value & 768;
-            Int32 rawBits;
+            var defineBits = value & ObjType.Define.Mask;
             switch (mainBits)
             {
                 // Main-kind values must stay distinct, since C# rejects duplicate case labels.
@@ -37,188 +36,186 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectType
                 case 196608:
                     return Names.Tree;
 
-                case 393216:
+                case ObjType.Indexes.Server:
                     return Names.Server;
 
-                case 589824:
+                case ObjType.Indexes.Database:
                     switch (subBits)
                     {
-                        case 5:
+                        case ObjType.Sub.Database.Contained_Partial:
                             return Names.Database_Contained_Partial;
 
-                        case 6:
+                        case ObjType.Sub.Database.Contained_Full:
                             return Names.Database_Contained_Full;
 
                         default:
                             return Names.Database;
                     }
-                case 655360:
+                case ObjType.Indexes.Assembly:
                     return Names.Assembly;
 
-                case 786432:
+                case ObjType.Indexes.AssemblyFile:
                     return Names.AssemblyFile;
 
-                case 1114112:
+                case ObjType.Indexes.AsymmetricKey:
                     return Names.AsymmetricKey;
 
-                case 1179648:
+                case ObjType.Indexes.Certificate:
                     return Names.Certificate;
 
-                case 1310720:
+                case ObjType.Indexes.FileGroup:
                     return Names.FileGroup;
 
-                case 268500992:
+                case ObjType.Indexes.Federation:
                     return Names.Federation;
 
-                case 33816576:
+                case ObjType.Indexes.FederationDistribution:
                     return Names.FederationDistribution;
 
-                case 1572864:
+                case ObjType.Indexes.PartitionScheme:
                     return Names.PartitionScheme;
 
-                case 2228224:
+                case ObjType.Indexes.DDLTrigger:
                     return Names.DDLTrigger;
 
-                case 2359296:
+                case ObjType.Indexes.DMLTrigger:
                     return Names.DMLTrigger;
 
-                case 2162688:
+                case ObjType.Indexes.PartitionFunction:
                     return Names.PartitionFunction;
 
-                case 2621440:
+                case ObjType.Indexes.Schema:
                     return Names.Schema;
 
-                case 34078720:
+                case ObjType.Indexes.Owner:
                     return Names.Owner;
 
                 // The table-type subtype is checked first, so a code with subtype 6 is a table
                 // type whatever its level bits hold.
-                case 3145728:
-                    if (subBits == 6)
+                case ObjType.Indexes.Type:
+                    if (subBits == ObjType.Sub.Type.Table)
                     {
                         return Names.TableType;
                     }
                     // Example: 3145728 | 512 gives UserType. With both level bits set (768) it
                     // falls to the plain Type name.
-                    switch (level3)
+                    switch (defineBits)
                     {
-                        case 256:
+                        case ObjType.Define.System:
                             return Names.SystemType;
 
-                        case 512:
+                        case ObjType.Define.User:
                             return Names.UserType;
 
                         default:
                             return Names.Type;
                     }
-                case 69206016:
+                case ObjType.Indexes.FullTextCatalog:
                     return Names.FullTextCatalog;
 
-                case 138412032:
+                case ObjType.Indexes.FullTextStopList:
                     return Names.FullTextStopList;
 
-                case 100663296:
+                case ObjType.Indexes.Contract:
                     return Names.Contract;
 
-                case 68157440:
+                case ObjType.Indexes.DatabaseFile:
                     switch (subBits)
                     {
-                        case 9:
+                        case ObjType.Sub.DatabaseFile.Filestream:
                             return Names.DatabaseFile_Filestream;
 
-                        case 6:
+                        case ObjType.Sub.DatabaseFile.Fulltext:
                             return Names.DatabaseFile_FullText;
 
-                        case 5:
+                        case ObjType.Sub.DatabaseFile.Log:
                             return Names.DatabaseFile_Log;
 
-                        case 3:
+                        case ObjType.Sub.DatabaseFile.Rows:
                             return Names.DatabaseFile_Rows;
 
                         default:
                             return Names.DatabaseFile;
                     }
-                case 71303168:
+                case ObjType.Indexes.EndPoint:
                     return Names.EndPoint;
 
-                case 83886080:
+                case ObjType.Indexes.MessageType:
                     return Names.MessageType;
 
-                case 136314880:
+                case ObjType.Indexes.PlanGuide:
                     return Names.PlanGuide;
 
-                case 134348800:
+                case ObjType.Indexes.RemoteServiceBinding:
                     return Names.RemoteServiceBinding;
 
-                case 134479872:
+                case ObjType.Indexes.Route:
                     return Names.Route;
 
-                case 134283264:
+                case ObjType.Indexes.Service:
                     return Names.Service;
 
-                case 35651584:
+                case ObjType.Indexes.SymmetricKey:
                     return Names.SymmetricKey;
 
                 case 0:
                     return Names.None;
 
-                case 4259840:
+                case ObjType.Indexes.Default:
                     return Names.Default;
 
-                case 4325376:
+                case ObjType.Indexes.Function:
                     return Names.Function;
 
-                case 67633152:
+                case ObjType.Indexes.Aggregate:
                     return Names.Aggregate;
 
-                case 4456448:
+                case ObjType.Indexes.Procedure:
                     switch (subBits)
                     {
                         // Subtypes 3 and 5 share the stored-procedure name.
-                        case 3:
-                        case 5:
+                        case ObjType.Sub.Procedure.Regular:
+                        case ObjType.Sub.Procedure.ReplicationFilter:
                             return Names.StoredProcedure;
 
-                        case 6:
+                        case ObjType.Sub.Procedure.Extended:
                             return Names.ExtendedProcedure;
 
                         default:
                             return Names.Procedure;
                     }
-                case 67371008:
+                case ObjType.Indexes.NumberedProcedure:
                     return Names.NumberedProcedure;
 
-                case 4718592:
+                case ObjType.Indexes.Rule:
                     return Names.Rule;
 
-                case 5242880:
+                case ObjType.Indexes.Synonym:
                     return Names.Synonym;
 
                 // Example: 6291456 | 5 returns Table_File. Any other subtype returns Table.
-                case 6291456:
-                    if (subBits == 5)
+                case ObjType.Indexes.Table:
+                    if (subBits == ObjType.Sub.Table.File)
                     {
                         return Names.Table_File;
                     }
                     return Names.Table;
 
-                case 8454144:
+                case ObjType.Indexes.View:
                     return Names.View;
 
-                case 8519680:
+                case ObjType.Indexes.XmlSchemaCollection:
                     return Names.XMLCollection;
 
-                case 34603008:
-                    // This is the same value as subBits, masked again.
-                    rawBits = value & 31;
+                case ObjType.Indexes.Key:
                     // Only subtypes 0, 3 and 5 are accepted for keys. Any other subtype throws
                     // instead of falling back to a generic name like the other branches do.
-                    switch (rawBits)
+                    switch (subBits)
                     {
-                        case 3:
+                        case ObjType.Sub.Key.Primary:
                             return Names.KeyPrimary;
 
-                        case 5:
+                        case ObjType.Sub.Key.Unique:
                             return Names.KeyUnique;
 
                         case 0:
@@ -227,68 +224,68 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectType
                         default:
                             throw new ApplicationException("Wrong logical branch.");
                     }
-                case 50331648:
+                case ObjType.Indexes.DefaultDRI:
                     return Names.DefaultDRI;
 
-                case 8650752:
+                case ObjType.Indexes.Check:
                     return Names.Check;
 
-                case 8912896:
+                case ObjType.Indexes.Column:
                     switch (subBits)
                     {
-                        case 5:
+                        case ObjType.Sub.Column.Computed:
                             return Names.Column_Computed;
 
-                        case 6:
+                        case ObjType.Sub.Column.Identity:
                             return Names.Column_Identity;
 
-                        case 9:
+                        case ObjType.Sub.Column.Sparse:
                             return Names.Column_Sparse;
 
-                        case 10:
+                        case ObjType.Sub.Column.Set:
                             return Names.Column_Set;
 
-                        case 12:
+                        case ObjType.Sub.Column.Filestream:
                             return Names.Column_Filestream;
 
                         default:
                             return Names.Column;
                     }
-                case 10485760:
+                case ObjType.Indexes.ForeignKey:
                     return Names.ForeignKey;
 
-                case 12582912:
+                case ObjType.Indexes.Index:
                     // Subtypes that share a case get one name, e.g. 10 and 12 for XML, 17 and 18
                     // for spatial. Unlisted subtypes show the generic Index name.
                     switch (subBits)
                     {
-                        case 10:
-                        case 12:
+                        case ObjType.Sub.Index.XMLPrimary:
+                        case ObjType.Sub.Index.XMLSecondary:
                             return Names.XMLIndex;
 
-                        case 3:
+                        case ObjType.Sub.Index.HEAP:
                             return Names.HEAPIndex;
 
-                        case 17:
-                        case 18:
+                        case ObjType.Sub.Index.SpatialGeometric:
+                        case ObjType.Sub.Index.SpatialGeographic:
                             return Names.SpatialIndex;
 
-                        case 20:
+                        case ObjType.Sub.Index.ColumnStore:
                             return Names.Index_Columnstore;
 
                         default:
                             return Names.Index;
                     }
-                case 16842752:
+                case ObjType.Indexes.Parameter:
                     switch (subBits)
                     {
-                        case 6:
+                        case ObjType.Sub.Parameter.Output:
                             return Names.Parameter_Output;
 
-                        case 9:
+                        case ObjType.Sub.Parameter.CursorRef:
                             return Names.Parameter_CursorRef;
 
-                        case 5:
+                        case ObjType.Sub.Parameter.ReturnValue:
                             return Names.Parameter_ReturnValue;
 
                         default:
@@ -296,46 +293,46 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectType
                     }
                 // This code shares the Parameter name with the default subtype of the parameter
                 // branch above.
-                case 67174400:
+                case ObjType.Indexes.PartitionParameter:
                     return Names.Parameter;
 
-                case 16908288:
+                case ObjType.Indexes.Statistic:
                     return Names.Statistic;
 
-                case 150994944:
+                case ObjType.Indexes.FullTextIndex:
                     return Names.FullTextIndex;
 
-                case 167772160:
+                case ObjType.Indexes.FullTextIndexColumn:
                     return Names.FullTextIndexColumn;
 
-                case 20971520:
+                case ObjType.Indexes.ExtendedProperty:
                     return Names.ExtendedProperty;
 
-                case 18874368:
+                case ObjType.Indexes.PermissionHolder:
                     return Names.PermissionHolder;
 
-                case 25165824:
+                case ObjType.Indexes.PermissionAction:
                     switch (subBits)
                     {
-                        case 3:
+                        case ObjType.Sub.PermissionAction.Grant:
                             return Names.Permission_Grant;
 
-                        case 5:
+                        case ObjType.Sub.PermissionAction.GrantWithGrantOption:
                             return Names.Permission_GrantWithGrantOption;
 
-                        case 6:
+                        case ObjType.Sub.PermissionAction.Deny:
                             return Names.Permission_Deny;
 
-                        case 9:
+                        case ObjType.Sub.PermissionAction.Revoke:
                             return Names.Permission_Revoke;
 
                         default:
                             return Names.Permission;
                     }
-                case 142606336:
+                case ObjType.Indexes.FullTextStopWord:
                     return Names.FullTextStopWord;
 
-                case 17039360:
+                case ObjType.Indexes.DatabasePrincipal:
                     switch (subBits)
                     {
                         // Subtype 0 is the generic principal. Any subtype not listed here shows as
@@ -343,110 +340,110 @@ namespace Quest.Schema.MSSQL.Interfaces.Localization.ObjectType
                         case 0:
                             return Names.DatabasePrincipal;
 
-                        case 6:
+                        case ObjType.Sub.DatabasePrincipal.Role:
                             return Names.Role;
 
-                        case 17:
+                        case ObjType.Sub.DatabasePrincipal.ApplicationRole:
                             return Names.ApplicationRole;
 
                         default:
                             return Names.User;
                     }
-                case 17301504:
+                case ObjType.Indexes.ServerPrincipal:
                     switch (subBits)
                     {
                         // Any subtype other than 0 and 6 shows as Login.
                         case 0:
                             return Names.ServerPrincipal;
 
-                        case 6:
+                        case ObjType.Sub.ServerPrincipal.Role:
                             return Names.ServerRole;
 
                         default:
                             return Names.Login;
                     }
-                case 17825792:
+                case ObjType.Indexes.Credential:
                     return Names.Credential;
 
-                case 67239936:
+                case ObjType.Indexes.DatabasePrincipalAlias:
                     return Names.DatabasePrincipalAlias;
 
-                case 41943040:
+                case ObjType.Indexes.RoleMember:
                     return Names.RoleMember;
 
-                case 268566528:
+                case ObjType.Indexes.DDLServerTrigger:
                     return Names.DDLServerTrigger;
 
-                case 268697600:
+                case ObjType.Indexes.MaintenancePlan:
                     return Names.MaintenancePlan;
 
-                case 268959744:
+                case ObjType.Indexes.SqlServerLog:
                     return Names.SqlServerLog;
 
-                case 269484032:
+                case ObjType.Indexes.Trace:
                     return Names.Trace;
 
-                case 270532608:
+                case ObjType.Indexes.Activity:
                     return Names.Activity;
 
-                case 272629760:
+                case ObjType.Indexes.ErrorLog:
                     return Names.ErrorLog;
 
-                case 276824064:
+                case ObjType.Indexes.ResourceGovernor:
                     return Names.ResourceGovernor;
 
-                case 285212672:
+                case ObjType.Indexes.Alert:
                     return Names.Alert;
 
-                case 301989888:
+                case ObjType.Indexes.Operator:
                     return Names.Operator;
 
-                case 335544320:
+                case ObjType.Indexes.Job:
                     return Names.Job;
 
-                case 9437184:
+                case ObjType.Indexes.DataTransformationService:
                     return Names.DataTransformationService;
 
-                case 327680:
+                case ObjType.Indexes.LinkedServer:
                     return Names.LinkedServer;
 
-                case 402653184:
+                case ObjType.Indexes.Sequence:
                     return Names.Sequence;
 
-                case 536936448:
+                case ObjType.Indexes.Constraint:
                     return Names.Constraint;
 
-                case 537133056:
+                case ObjType.Indexes.Login:
                     return Names.Login;
 
-                case 537395200:
+                case ObjType.Indexes.Object:
                     return Names.Object;
 
-                case 538968064:
+                case ObjType.Indexes.User:
                     return Names.User;
 
-                case 541065216:
+                case ObjType.Indexes.ProcedureOrScalarFunction:
                     return Names.ProcedureOrScalarFunction;
 
-                case 1074003968:
+                case ObjType.Indexes.Dataspace:
                     return Names.Dataspace;
 
-                case 537001984:
+                case ObjType.Indexes.ApplicationRole:
                     return Names.ApplicationRole;
 
-                case 537919488:
+                case ObjType.Indexes.Role:
                     return Names.Role;
 
-                case 536887296:
+                case ObjType.Indexes.StoredProcedure:
                     return Names.StoredProcedure;
 
-                case 1073872896:
+                case ObjType.Indexes.DataIndex:
                     return Names.Index;
 
-                case 805306368:
+                case ObjType.Indexes.XmlIndex:
                     return Names.XMLIndex;
 
-                case 1107296256:
+                case ObjType.Indexes.SpatialIndex:
                     return Names.SpatialIndex;
 
                 // Unrecognized kinds show as None, the same text as code 0.

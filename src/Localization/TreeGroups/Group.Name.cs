@@ -18,13 +18,13 @@ public class GroupInfoNameLocalizer : Localizer<short, string>, ILocalizer<Group
 	/// </summary>
 	public IEnumerable<string> Localize(params GroupInfo[] values)
 	{
-		foreach(var _info in values)
-			yield return Localize(_info.Index);
+		foreach(var info in values)
+			yield return Localize(info.Index);
 	}
 	public IEnumerable<string> Localize(IEnumerable<GroupInfo> values)
 	{
-		foreach(var _info in values)
-			yield return Localize(_info.Index);
+		foreach(var info in values)
+			yield return Localize(info.Index);
 	}
 
 }

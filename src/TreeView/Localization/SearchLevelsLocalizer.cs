@@ -139,10 +139,10 @@ namespace Quest.Schema.MSSQL.Interfaces.TreeView.Localization {
 			if (!String.IsNullOrEmpty(name)) {
 				// The original type index is kept so the renamed level still sorts and resolves as
 				// the same kind.
-				Int32 lastLevelIndex = value.LastLevelTypeIndex;
+				Int32 lastLevelTypeIndex = value.LastLevelTypeIndex;
 				value = value.Clone();
 				value.RemoveLastLevel();
-				value.Add(name, lastLevelIndex);
+				value.Add(name, lastLevelTypeIndex);
 			}
 			return value;
 		}
