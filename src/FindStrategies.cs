@@ -20,8 +20,8 @@ namespace Quest.Schema.MSSQL.Interfaces
 		/// <summary>
 		/// True if the type index matches either mask in the array.
 		/// </summary>
-		public static bool IsColumnSparseOrColumnSet(IPropertyHolder holder) { return BitWorker.ContainsBitMask(holder.TypeIndex, new Int32[] { 8912906, 8912905 }); }
-		public static bool IsColumnSparse(           IPropertyHolder holder) { return BitWorker.ContainsBitMask(holder.TypeIndex,  8912905); }
+		public static bool IsColumnSparseOrColumnSet(IPropertyHolder holder) { return BitWorker.ContainsBitMask(holder.TypeIndex, new Int32[] { ObjType.Indexes.Column | ObjType.Sub.Column.Set, ObjType.Indexes.Column | ObjType.Sub.Column.Sparse }); }
+		public static bool IsColumnSparse(           IPropertyHolder holder) { return BitWorker.ContainsBitMask(holder.TypeIndex,  ObjType.Indexes.Column | ObjType.Sub.Column.Sparse); }
 
 		#endregion
 
@@ -44,7 +44,7 @@ namespace Quest.Schema.MSSQL.Interfaces
                 // Children are matched by name against the Index of the last resolved level; the
                 // first match wins.
                 var levels = obj.ResolveLevels(pValue.Value);
-				foreach(var child in obj.GetChildren(new Int32[] { 12582912 }))
+				foreach(var child in obj.GetChildren(new Int32[] { ObjType.Indexes.Index }))
 				if	(child.Name == levels.LastLevel.Index)
 					return child;
 
@@ -74,7 +74,7 @@ namespace Quest.Schema.MSSQL.Interfaces
                 var levels = obj.ResolveLevels(pValue.Value);
 				// The index is looked for among the key's siblings under Parent, not among the
 				// key's own children.
-				foreach(var child in obj.Parent.GetChildren(new Int32[] { 12582912 }))
+				foreach(var child in obj.Parent.GetChildren(new Int32[] { ObjType.Indexes.Index }))
 				if	(child.Name == levels.LastLevel.Index)
 					return child;
 
@@ -97,7 +97,7 @@ namespace Quest.Schema.MSSQL.Interfaces
 			/// </summary>
 			public static IPropertyHolder ReferencedKey(IPropertyHolder obj)
 			{
-				foreach(var child in obj.Parent.GetChildren(new Int32[] { 34603008 }))
+				foreach(var child in obj.Parent.GetChildren(new Int32[] { ObjType.Indexes.Key }))
 				if	(obj.Name == child.Name)
 					return child;
 

@@ -142,8 +142,8 @@ namespace Quest.Schema.MSSQL.Interfaces.SystemTypes
 		private static SearchLevels <string> GenerateSearchLevelsString(SystemTypeDescriptor descriptor)
 		{
 			return new SearchLevels <string>(
-				4,
-				new SearchLevel <string>("sys", 34078720),
+				Levels.DatabaseObject,
+				new SearchLevel <string>("sys", ObjType.Indexes.Owner),
 				new SearchLevel <string>(descriptor.ScriptName, GetTypeIndex(descriptor))
 				);
 		}
@@ -158,9 +158,9 @@ namespace Quest.Schema.MSSQL.Interfaces.SystemTypes
 		/// </summary>
 		private static int GetTypeIndex(SystemTypeDescriptor descriptor)
 		{
-			int result = 3145984;
-			result |= descriptor.IsDerived ? 5 : 3;
-			result |= (int) descriptor.BaseType == 240 ? 64 : 128;
+			int result = ObjType.Indexes.Type | ObjType.Define.System;
+			result |= descriptor.IsDerived ? ObjType.Sub.Type.Derived : ObjType.Sub.Type.Native;
+			result |= (int) descriptor.BaseType == 240 ? ObjType.Lang.CLR : ObjType.Lang.SQL;
 			return result;
 		}
 
@@ -173,7 +173,7 @@ namespace Quest.Schema.MSSQL.Interfaces.SystemTypes
 			}
 			// The low five bits are the derived flag from the type index, so the sub-type is
 			// always 5 or 3.
-			m_subType = new PropertyValue <int>(TypeIndex & 31);
+			m_subType = new PropertyValue <int>(TypeIndex & ObjType.Sub.Mask);
 		}
 
 

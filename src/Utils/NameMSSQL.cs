@@ -20,11 +20,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils
 		/// Tested as a full mask: every bit of this value must be set in the type index, so it
 		/// takes priority over the one- and two-level lists.
 		/// </summary>
-		private const int NumberedStoredProcedureType = 0x4040000;
+		private const int NumberedStoredProcedureType = ObjType.Indexes.NumberedProcedure;
 
-		private static readonly int[] OneLevelNameTypes = new[] { 16842752, 3145984, 25165824, 20971520 };
+		private static readonly int[] OneLevelNameTypes = new[] { ObjType.Indexes.Parameter, ObjType.Indexes.Type | ObjType.Define.System, ObjType.Indexes.PermissionAction, ObjType.Indexes.ExtendedProperty };
 
-		private static readonly int[] TwoLevelNameTypes = new[] { 6291456, 8454144, 4456448, 4325376, 67633152, 8519680, 5242880, 4259840, 4718592, 402653184, 3146240 };
+		private static readonly int[] TwoLevelNameTypes = new[] { ObjType.Indexes.Table, ObjType.Indexes.View, ObjType.Indexes.Procedure, ObjType.Indexes.Function, ObjType.Indexes.Aggregate, ObjType.Indexes.XmlSchemaCollection, ObjType.Indexes.Synonym, ObjType.Indexes.Default, ObjType.Indexes.Rule, ObjType.Indexes.Sequence, ObjType.Indexes.Type | ObjType.Define.User };
 
 		/// <summary>
 		/// The bracketed instance is used by the numbered procedure builders and by the static

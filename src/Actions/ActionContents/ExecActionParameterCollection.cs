@@ -25,9 +25,8 @@ namespace Quest.Schema.MSSQL.Interfaces.Actions.ActionContents
             [DebuggerStepThrough]
             get
             { 
-                const int result = 0;
                 // A null list counts as zero parameters.
-                return object.ReferenceEquals(m_list, null) ? result : m_list.Count;
+                return object.ReferenceEquals(m_list, null) ? 0 : m_list.Count;
             }
         }
 

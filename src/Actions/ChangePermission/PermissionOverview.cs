@@ -26,6 +26,6 @@ namespace Quest.Schema.MSSQL.Interfaces.Actions.ChangePermission
         /// <summary>
         /// Never returns null. A null list is replaced by the shared empty NullList.
         /// </summary>
-        public IList<SearchLevels<string>> Columns { get { return (IList<SearchLevels<string>>)m_columns ?? NullList<SearchLevels<string>>.Instance; } }
+        public IList<SearchLevels<string>> Columns { get { return m_columns ?? NullList<SearchLevels<string>>.Instance; } }
     }
 }

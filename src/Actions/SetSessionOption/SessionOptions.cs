@@ -126,8 +126,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Actions.SetSessionOption
 			/// </summary>
 			private static SessionOptionInfo<T> CreateInstance<T>(int index, string name)
 			{
-			    var _generated_ = new SessionOptionInfo<T>(index, name, Dictionary);
-			    return _generated_;
+			    return new SessionOptionInfo<T>(index, name, Dictionary);
 			}
 		}
 		/// <summary>

@@ -18,10 +18,6 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 		/// type index.
 		/// </summary>
 		private const int TYPE_MASK = 0x7FFFC000;
-		private const int USER_TYPE_INDEX = 0x20020000;
-		private const int ROLE_TYPE_INDEX = 0x20100000;
-		private const int APPLICATION_ROLE_TYPE_INDEX = 0x20200000;
-		private const int DATABASE_PRINCIPAL_TYPE_INDEX = 0x01040000;
 
 		private static readonly Dictionary<ObjectClasses, ObjectClassDescriptor> ms_dictionaryByClasses = 
 			new Dictionary<ObjectClasses, ObjectClassDescriptor>(USED_MSSQL_CLASSES_COUNT);
@@ -34,7 +30,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 		static ObjectClassHelper()
 		{
 			// Class, BeginTreeLevel = 2, Index mssql type ?
-			AddDescriptor(ObjectClasses.SERVER, 2, ObjType.Infos.Server);
+			AddDescriptor(ObjectClasses.SERVER, Levels.Server, ObjType.Infos.Server);
 			   
 			// only typical items here, other all filled later
 			// Class = ObjectClasses.DATABASE, BeginTreeLevel = 3
@@ -64,7 +60,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 			// Class = ObjectClasses.SCHEMA, BeginTreeLevel = 4
 			AddDatabaseObjectDescriptor(ObjectClasses.SCHEMA, ObjType.Infos.Schema);
 			// Class = ObjectClasses.DATABASE_PRINCIPAL, BeginTreeLevel = 4
-			AddDescriptor(ObjectClasses.DATABASE_PRINCIPAL, 4, DatabasePrincipalTypeResolver, ObjType.Infos.DatabasePrincipal, ObjType.Infos.User, ObjType.Infos.Role, ObjType.Infos.ApplicationRole);
+			AddDescriptor(ObjectClasses.DATABASE_PRINCIPAL, Levels.DatabaseObject, DatabasePrincipalTypeResolver, ObjType.Infos.DatabasePrincipal, ObjType.Infos.User, ObjType.Infos.Role, ObjType.Infos.ApplicationRole);
 			// Class = ObjectClasses.ASSEMBLY, BeginTreeLevel = 4
 			AddDatabaseObjectDescriptor(ObjectClasses.ASSEMBLY, ObjType.Infos.Assembly);
 			// Class = ObjectClasses.MESSAGE_TYPE, BeginTreeLevel = 4
@@ -82,15 +78,15 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 			   
 			    
 			// Class = ObjectClasses.OBJECT_OR_COLUMN, BeginTreeLevel = 5
-			AddDescriptor(ObjectClasses.OBJECT_OR_COLUMN, 5, ObjType.Infos.Object);
+			AddDescriptor(ObjectClasses.OBJECT_OR_COLUMN, Levels.OwnerObject, ObjType.Infos.Object);
 			// Class = ObjectClasses.TYPE, BeginTreeLevel = 5
-			AddDescriptor(ObjectClasses.TYPE, 5, ObjType.Infos.Type);
+			AddDescriptor(ObjectClasses.TYPE, Levels.OwnerObject, ObjType.Infos.Type);
 			// Class = ObjectClasses.XML_SCHEMA_COLLECTION, BeginTreeLevel = 5
-			AddDescriptor(ObjectClasses.XML_SCHEMA_COLLECTION, 5, ObjType.Infos.XmlSchemaCollection);
+			AddDescriptor(ObjectClasses.XML_SCHEMA_COLLECTION, Levels.OwnerObject, ObjType.Infos.XmlSchemaCollection);
 			// Class = ObjectClasses.PARAMETER, BeginTreeLevel = 6
-			AddDescriptor(ObjectClasses.PARAMETER, 6, ObjType.Infos.Parameter);
+			AddDescriptor(ObjectClasses.PARAMETER, Levels.OwnerObjectPart, ObjType.Infos.Parameter);
 			// Class = ObjectClasses.INDEX, BeginTreeLevel = 6
-			AddDescriptor(ObjectClasses.INDEX, 6, ObjType.Infos.Index);  
+			AddDescriptor(ObjectClasses.INDEX, Levels.OwnerObjectPart, ObjType.Infos.Index);  
 		}
 
 		private static int DatabasePrincipalTypeResolver(int type)
@@ -99,25 +95,25 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 			// other value throws.
 			switch( type & TYPE_MASK)
 			{
-				case USER_TYPE_INDEX:
-				case ROLE_TYPE_INDEX:
-				case APPLICATION_ROLE_TYPE_INDEX:
+				case ObjType.Indexes.User:
+				case ObjType.Indexes.Role:
+				case ObjType.Indexes.ApplicationRole:
 					// A value that already is a user, role or application role index passes
 					// through unchanged, low bits included.
 					return type;
-				case DATABASE_PRINCIPAL_TYPE_INDEX:
-					// The low five bits pick the concrete kind, e.g. low bits 6 give
-					// ROLE_TYPE_INDEX; codes not listed stay the generic principal index.
-					switch(type & 31)
+				case ObjType.Indexes.DatabasePrincipal:
+					// The low five bits pick the concrete kind, e.g. low bits 6 give the role
+					// index; codes not listed stay the generic principal index.
+					switch(type & ObjType.Sub.Mask)
 					{
-						case 6: return ROLE_TYPE_INDEX;
-						case 17: return USER_TYPE_INDEX;
-						case 3:
-						case 5:
-						case 10:
-						case 12: return APPLICATION_ROLE_TYPE_INDEX;
+						case ObjType.Sub.DatabasePrincipal.Role: return ObjType.Indexes.Role;
+						case ObjType.Sub.DatabasePrincipal.ApplicationRole: return ObjType.Indexes.ApplicationRole;
+						case ObjType.Sub.DatabasePrincipal.MappedLogin:
+						case ObjType.Sub.DatabasePrincipal.WithoutLogin:
+						case ObjType.Sub.DatabasePrincipal.MappedAsymmetricKey:
+						case ObjType.Sub.DatabasePrincipal.MappedCertificate: return ObjType.Indexes.User;
 						default:
-							return DATABASE_PRINCIPAL_TYPE_INDEX;
+							return ObjType.Indexes.DatabasePrincipal;
 					}
 				default:
 					throw new ApplicationException("Wrong logical branch.");
@@ -146,11 +142,11 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 		}
 
 		private static void AddDatabaseObjectDescriptor(ObjectClasses objClass, TypeInfo info) => AddDescriptor(objClass
-			, 4 // BeginTreeLevel
+			, Levels.DatabaseObject // BeginTreeLevel
 			, info);
 			   
 		private static void AddServerObjectDescriptor(ObjectClasses objClass, TypeInfo info) => AddDescriptor(objClass
-			, 3 // BeginTreeLevel
+			, Levels.ServerObject // BeginTreeLevel
 			, info);
 
 		private static void AddDescriptor(ObjectClasses objClass, byte beginTreeLevel, TypeInfo info) 

@@ -142,12 +142,12 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Languages
         private static Dictionary<Int32, LanguageDescriptor> CreateDictById()
         {
             var retValue = new Dictionary<Int32, LanguageDescriptor>(ms_dictByLCID.Count);
-            foreach (var holder in ms_dictByLCID.Values)
+            foreach (var descriptor in ms_dictByLCID.Values)
             {
                 // Only system languages are indexed by id, which keeps the repeated NoIndex (-1)
                 // of the other entries out of this map.
-                if (holder.IsSystemLanguage)
-                    retValue.Add(holder.Id, holder);
+                if (descriptor.IsSystemLanguage)
+                    retValue.Add(descriptor.Id, descriptor);
             }
 
             return retValue;
@@ -156,8 +156,8 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Languages
         private static Dictionary<String, LanguageDescriptor> CreateDictByAlias()
         {
             var retValue = new Dictionary<String, LanguageDescriptor>(ms_dictByLCID.Count);
-            foreach (var holder in ms_dictByLCID.Values)
-                retValue.Add(holder.Alias, holder);
+            foreach (var descriptor in ms_dictByLCID.Values)
+                retValue.Add(descriptor.Alias, descriptor);
 
             return retValue;
         }
@@ -174,9 +174,9 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Languages
 
         private static void CreateInstance(Int32 id, LanguageLCID lcid, String alias, LanguageDescriptorConfig config)
         {
-            var holder = new LanguageDescriptor(id, lcid, alias, config);
+            var descriptor = new LanguageDescriptor(id, lcid, alias, config);
             // Add throws on a duplicate LCID, so each LanguageLCID may be registered once only.
-            ms_dictByLCID.Add(holder.Lcid, holder);
+            ms_dictByLCID.Add(descriptor.Lcid, descriptor);
         }
     }
 }

@@ -149,7 +149,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Permissions
             // A Filter can be set only after AddPermission has built Classes, and only for a class
             // passed in that call; indexing an unlisted class throws KeyNotFoundException. Here
             // the OBJECT entry is narrowed to the single subtype code given.
-            permissionDescriptor.Classes[ObjectClasses.OBJECT].Filter = new int[] { 6291456 };
+            permissionDescriptor.Classes[ObjectClasses.OBJECT].Filter = new int[] { ObjType.Indexes.Table };
             AddPermission(PermissionTypes.VIEW_DATABASE_STATE, ObjectClasses.DATABASE);
 
             permissionDescriptor = AddPermission(PermissionTypes.ALTER, ObjectClasses.DATABASE, ObjectClasses.ENDPOINT, ObjectClasses.SERVER_PRINCIPAL, ObjectClasses.ASSEMBLY, ObjectClasses.ASYMMETRIC_KEY, ObjectClasses.CERTIFICATE, ObjectClasses.CONTRACT, ObjectClasses.FULLTEXT_CATALOG, ObjectClasses.MESSAGE_TYPE, ObjectClasses.OBJECT, ObjectClasses.REMOTE_SERVICE_BINDING, ObjectClasses.ROUTE, ObjectClasses.SCHEMA, ObjectClasses.SERVICE, ObjectClasses.SYMMETRIC_KEY, ObjectClasses.XML_SCHEMA_COLLECTION, ObjectClasses.DATABASE_PRINCIPAL);
@@ -170,7 +170,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Permissions
             permissionDescriptor.Classes[ObjectClasses.DATABASE_PRINCIPAL].Filter = ObjType.NamedArrays.USER;
 
             permissionDescriptor = AddPermission(PermissionTypes.TAKE_OWNERSHIP, ObjectClasses.DATABASE, ObjectClasses.ENDPOINT, ObjectClasses.ASSEMBLY, ObjectClasses.ASYMMETRIC_KEY, ObjectClasses.CERTIFICATE, ObjectClasses.CONTRACT, ObjectClasses.FULLTEXT_CATALOG, ObjectClasses.MESSAGE_TYPE, ObjectClasses.OBJECT, ObjectClasses.REMOTE_SERVICE_BINDING, ObjectClasses.ROUTE, ObjectClasses.SCHEMA, ObjectClasses.SERVICE, ObjectClasses.SYMMETRIC_KEY, ObjectClasses.TYPE, ObjectClasses.XML_SCHEMA_COLLECTION, ObjectClasses.DATABASE_PRINCIPAL);
-            // TAKE_OWNER lists no SERVER_PRINCIPAL, and its database principals are limited to
+            // TAKE_OWNERSHIP lists no SERVER_PRINCIPAL, and its database principals are limited to
             // roles.
             permissionDescriptor.Classes[ObjectClasses.DATABASE_PRINCIPAL].Filter = ObjType.NamedArrays.ROLE;
 

@@ -60,9 +60,9 @@ namespace Quest.Schema.MSSQL.Interfaces.Actions.ActionContents.ChangePermission
 				switch (Class)
 				{
 					case ObjectClasses.DATABASE :
-						return 0x90000;
+						return ObjType.Indexes.Database;
 					case ObjectClasses.SERVER :
-						return 0x60000;
+						return ObjType.Indexes.Server;
 					default :
 						return Obj[Obj.Count - 3].TypeIndex;
 				}
