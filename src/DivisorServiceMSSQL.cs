@@ -74,8 +74,8 @@ namespace Quest.Schema.MSSQL.Interfaces
         dvsr = divisor as TwoPartDivisor<IntervalDivisor<System.Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>;
       if (dvsr != null)
       {
-        Divisor<SnapshotLoadTypes> grLdDiv = dvsr.Second.Second;
-        return grLdDiv.Value;
+        Divisor<SnapshotLoadTypes> loadTypeDivisor = dvsr.Second.Second;
+        return loadTypeDivisor.Value;
       }
       return base.GetLoadType(divisor);
     }

@@ -10,9 +10,9 @@ namespace Quest.Schema.MSSQL.Interfaces {
 		public static readonly ThreadSafeObjectHolder<SearchLevels<String>>
 			SystemFullTextStopList =
 			new ThreadSafeObjectHolder<SearchLevels<String>>(
-				() => new SearchLevels<String>(4,	new SearchLevel<String>(
+				() => new SearchLevels<String>(Levels.DatabaseObject,	new SearchLevel<String>(
 						SystemFullTextStopListName,
-						0x08400000)));
+						ObjType.Indexes.FullTextStopList)));
 
 		public const String SystemFullTextStopListName = "SYSTEM";
 	}

@@ -10,7 +10,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Dependencies
         /// </summary>
         public static bool IsSchemabinding(this DependType depend)
         {
-            return (depend.Raw & 1024) == 1024;
+            return (depend.Raw & DependHelperMSSQL.Schemabinding) == DependHelperMSSQL.Schemabinding;
         }
     }
 }

@@ -3,13 +3,13 @@ using Quest.Schema.Common.Interfaces.Declarations;
 using System;
 using System.Diagnostics;
 using DependLoadTypes = Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes;
-using D5 = Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>;
-using D6 = Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>;
-using D23 = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>>;
-using D61 = Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>;
-using D123 = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>;
-using D683 = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>>>;
-using D1683 = Quest.Schema.Common.Interfaces.Declarations.TwoPartCondition<Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>, Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>>>;
+using EditionDivisor = Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>;
+using LoadTypeDivisor = Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>;
+using EditionLoadTypeDivisor = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>>;
+using VersionDivisor = Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>;
+using VersionEditionDivisor = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>;
+using DependDivisor = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>>>;
+using PairedCondition = Quest.Schema.Common.Interfaces.Declarations.TwoPartCondition<Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>, Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.Dependencies.DependLoadTypes>>>;
 
 namespace Quest.Schema.MSSQL.Interfaces.Divisors
 {
@@ -17,7 +17,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
     /// Supplies the five ready-made dependency condition sets, each keyed by server version range,
     /// server edition and dependency load type.
     /// </summary>
-    internal sealed class DependDivisorConditions : IDependDivisorConditions<D683>
+    internal sealed class DependDivisorConditions : IDependDivisorConditions<DependDivisor>
     {
         /// <summary>
         /// Single shared instance; the constructor is private, so these five sets are built once,
@@ -29,30 +29,30 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         {
             // Each set pairs the shared version-and-edition conditions with one
             // dependency-load-type condition set, so all five differ only in their load types.
-            m_all = new DivisorConditions<D123, D6, D683>(Divisors.Conditions, DependTypeDivisors.Conditions.All, ConverterMethod);
+            m_all = new DivisorConditions<VersionEditionDivisor, LoadTypeDivisor, DependDivisor>(Divisors.Conditions, DependTypeDivisors.Conditions.All, ConverterMethod);
 
-            m_noLimitation = new DivisorConditions<D123, D6, D683>(Divisors.Conditions, DependTypeDivisors.Conditions.NoLimitation, ConverterMethod);
+            m_noLimitation = new DivisorConditions<VersionEditionDivisor, LoadTypeDivisor, DependDivisor>(Divisors.Conditions, DependTypeDivisors.Conditions.NoLimitation, ConverterMethod);
 
-            m_withoutSystem = new DivisorConditions<D123, D6, D683>(Divisors.Conditions, DependTypeDivisors.Conditions.WithoutSystem, ConverterMethod);
+            m_withoutSystem = new DivisorConditions<VersionEditionDivisor, LoadTypeDivisor, DependDivisor>(Divisors.Conditions, DependTypeDivisors.Conditions.WithoutSystem, ConverterMethod);
 
-            m_withoutParseBodies = new DivisorConditions<D123, D6, D683>(Divisors.Conditions, DependTypeDivisors.Conditions.WithoutParseBodies, ConverterMethod);
+            m_withoutParseBodies = new DivisorConditions<VersionEditionDivisor, LoadTypeDivisor, DependDivisor>(Divisors.Conditions, DependTypeDivisors.Conditions.WithoutParseBodies, ConverterMethod);
 
-            m_withoutSystemAndParseBodies = new DivisorConditions<D123, D6, D683>(Divisors.Conditions, DependTypeDivisors.Conditions.WithoutSystemAndParseBodies, ConverterMethod);
+            m_withoutSystemAndParseBodies = new DivisorConditions<VersionEditionDivisor, LoadTypeDivisor, DependDivisor>(Divisors.Conditions, DependTypeDivisors.Conditions.WithoutSystemAndParseBodies, ConverterMethod);
         }
 
         /// <summary>
         /// Converter passed to every condition set; it reshapes each combined condition without
         /// changing which versions, editions or load types it covers.
         /// </summary>
-        private static Condition<D683> ConverterMethod(D1683 arg)
+        private static Condition<DependDivisor> ConverterMethod(PairedCondition arg)
         {
             // The incoming first part is typed as the combined version-and-edition divisor, so it
             // is cast through object to reach its two halves; an invalid cast exception follows if
             // the condition was built any other way.
-            var condition1 = (TwoPartCondition<D61, D5, D123>)(object)arg.First;
+            var condition1 = (TwoPartCondition<VersionDivisor, EditionDivisor, VersionEditionDivisor>)(object)arg.First;
             // Regroups ((version, edition), load type) into (version, (edition, load type)) so the
-            // result matches the D683 nesting that callers of this class expect.
-            return TwoPartCondition<D61, D23, D683>.Create(condition1.First, (Condition<D23>)TwoPartCondition<D5, D6, D23>.Create(condition1.Second, arg.Second));
+            // result matches the DependDivisor nesting that callers of this class expect.
+            return TwoPartCondition<VersionDivisor, EditionLoadTypeDivisor, DependDivisor>.Create(condition1.First, (Condition<EditionLoadTypeDivisor>)TwoPartCondition<EditionDivisor, LoadTypeDivisor, EditionLoadTypeDivisor>.Create(condition1.Second, arg.Second));
         }
 
         /// <summary>
@@ -60,45 +60,45 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         /// values.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly IDivisorConditions<D683> m_all;
+        private readonly IDivisorConditions<DependDivisor> m_all;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly IDivisorConditions<D683> m_noLimitation;
+        private readonly IDivisorConditions<DependDivisor> m_noLimitation;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly IDivisorConditions<D683> m_withoutSystem;
+        private readonly IDivisorConditions<DependDivisor> m_withoutSystem;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly IDivisorConditions<D683> m_withoutParseBodies;
+        private readonly IDivisorConditions<DependDivisor> m_withoutParseBodies;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly IDivisorConditions<D683> m_withoutSystemAndParseBodies;
+        private readonly IDivisorConditions<DependDivisor> m_withoutSystemAndParseBodies;
 
-        public IDivisorConditions<D683> All
+        public IDivisorConditions<DependDivisor> All
         {
             [DebuggerStepThrough]
             get { return m_all; }
         }
 
-        public IDivisorConditions<D683> NoLimitation
+        public IDivisorConditions<DependDivisor> NoLimitation
         {
             [DebuggerStepThrough]
             get { return m_noLimitation; }
         }
 
-        public IDivisorConditions<D683> WithoutSystem
+        public IDivisorConditions<DependDivisor> WithoutSystem
         {
             [DebuggerStepThrough]
             get { return m_withoutSystem; }
         }
 
-        public IDivisorConditions<D683> WithoutParseBodies
+        public IDivisorConditions<DependDivisor> WithoutParseBodies
         {
             [DebuggerStepThrough]
             get { return m_withoutParseBodies; }
         }
 
-        public IDivisorConditions<D683> WithoutSystemAndParseBodies
+        public IDivisorConditions<DependDivisor> WithoutSystemAndParseBodies
         {
             [DebuggerStepThrough]
             get { return m_withoutSystemAndParseBodies; }

@@ -22,10 +22,10 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         {
             // The suffix is taken from the first dot onward, dot included. A name with no dot
             // makes IndexOf return -1, and Substring then throws ArgumentOutOfRangeException.
-            string _name = condition.ReversedCodeName.Substring(condition.ReversedCodeName.IndexOf("."));
+            string suffix = condition.ReversedCodeName.Substring(condition.ReversedCodeName.IndexOf("."));
             // First throws InvalidOperationException when no condition in the target set ends with
             // the same suffix. When several match, the earliest in List wins.
-            return divisorConditions.List.First(cond => cond.ReversedCodeName.EndsWith(_name));
+            return divisorConditions.List.First(cond => cond.ReversedCodeName.EndsWith(suffix));
         }
 
 

@@ -234,8 +234,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
                         TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TDvsr>>>>>
             GetDivisor(ServerEngineEditions value)
         {
-            ServerEngineEditions dvsr = value;
-            switch (dvsr)
+            switch (value)
             {
                 // The per-edition objects are returned as stored, not filtered. Unlike List, they
                 // may still hold entries the constructor removed as invalid.

@@ -102,8 +102,7 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
 				case ServerEngineEditions.SQLAzure: return this.SQLAzure;
 				// Any edition outside the five handled here, including combined or unknown enum
 				// values, is treated as a logic error.
-				default: throw new ApplicationException("" +
-						"Wrong logical branch.");
+				default: throw new ApplicationException("Wrong logical branch.");
 			}
 		}
 	}

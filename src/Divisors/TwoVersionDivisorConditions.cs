@@ -71,98 +71,98 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
                 (
                   Divisors.Conditions
                   , VersionDivisors.Conditions.More8
-                    , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+                    , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             More9 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                    Divisors.Conditions
                     , VersionDivisors.Conditions.More9
-                    , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+                    , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             More10 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                    Divisors.Conditions
                      , VersionDivisors.Conditions.More10
-                     , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+                     , TwoVersionDivisorConditions.ConverterMethod
                  );
 
             More10R2 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                    Divisors.Conditions
                      , VersionDivisors.Conditions.More10R2
-                     , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+                     , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             More11 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
               (
                   Divisors.Conditions
               , VersionDivisors.Conditions.More11
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             Only8 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                   (
                     Divisors.Conditions
               , VersionDivisors.Conditions.Only8
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                   );
 
             Only9 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                   Divisors.Conditions
               , VersionDivisors.Conditions.Only9
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             Only10 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                   Divisors.Conditions
               , VersionDivisors.Conditions.Only10
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             Only10R2 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                   Divisors.Conditions
               , VersionDivisors.Conditions.Only10R2
-            , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+            , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             Only11 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                 (
                   Divisors.Conditions
               , VersionDivisors.Conditions.Only11
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                 );
 
             Only8To9 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                   (
                     Divisors.Conditions
               , VersionDivisors.Conditions.Only8To9
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                   );
 
             Only9To10 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                     (
                       Divisors.Conditions
               , VersionDivisors.Conditions.Only9To10
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                     );
 
             Only8To10 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                     (
                       Divisors.Conditions
               , VersionDivisors.Conditions.Only8To10
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                     );
 
             Only10To10R2 = new DivisorConditions<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>
                     (
                       Divisors.Conditions
               , VersionDivisors.Conditions.Only10To10R2
-              , new Func<Common.Interfaces.Declarations.TwoPartCondition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, IntervalDivisor<Version>>>, Common.Interfaces.Declarations.Condition<Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, Common.Interfaces.TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>>(TwoVersionDivisorConditions.ConverterMethod)
+              , TwoVersionDivisorConditions.ConverterMethod
                     );
 
             // The flat list is filled by concatenating each group's List in the order the
