@@ -1,59 +1,81 @@
 using System;
 using System.Collections.Generic;
-
+using System.Diagnostics;
 using Quest.Schema.Common.Interfaces;
-using Quest.Schema.Common.Interfaces.Declarations.ModelDivisors;
+using Quest.Schema.Common.Interfaces.Declarations;
 using Quest.Schema.Common.Interfaces.Snapshot;
+using Quest.Shared.Decorators.Values;
+using Quest.Shared.Dictionary;
 
 namespace Quest.Schema.MSSQL.Interfaces.Divisors
 {
-    /// <summary>
-    /// Splits load divisors into a full-load group and a granular-load group, each combined with
-    /// the same second divisor.
-    /// </summary>
-    public sealed class LoadDivisorValues<TSecond> : ILoadDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>>
-      where TSecond : TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>
-    {
-        public LoadDivisorValues(TSecond divisor)
-        {
-            // Both groups wrap the same divisor instance and differ only in their normalized
-            // snapshot load type.
-            FullLoad = new DivisorValues<TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>(
-                new TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>(SnapshotLoadTypeDivisors.NormalizedValues.FullLoad, divisor));
-            GranularLoad = new DivisorValues<TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>(
-                new TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>(SnapshotLoadTypeDivisors.NormalizedValues.GranularLoad, divisor));
+	internal sealed class LoadDivisorValues : ILoadDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>>
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private readonly IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> m_fullLoad;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private readonly IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> m_granularLoad;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private readonly List<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> m_list;
 
-            // The combined list holds every full-load entry followed by every granular-load entry;
-            // capacity is the sum of both counts, so adding never reallocates.
-            m_list = new List<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>>(
-                FullLoad.List.Count + GranularLoad.List.Count);
-            m_list.AddRange(FullLoad.List);
-            m_list.AddRange(GranularLoad.List);
-        }
+		/// <summary>
+		/// Private so that Instance is the only set; it is built from the normalized full- and
+		/// granular-load divisors.
+		/// </summary>
+		private LoadDivisorValues()
+		{
+			this.m_fullLoad = new DivisorValues<ArrayDivisor<SnapshotLoadTypes>>(Common.Interfaces.Declarations.ModelDivisors.SnapshotLoadTypeDivisors.NormalizedValues.FullLoad);
+			this.m_granularLoad = new DivisorValues<ArrayDivisor<SnapshotLoadTypes>>(Common.Interfaces.Declarations.ModelDivisors.SnapshotLoadTypeDivisors.NormalizedValues.GranularLoad);
 
-        public IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>> FullLoad { get; private set; }
-        public IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>> GranularLoad { get; private set; }
+			// List holds every full-load divisor followed by every granular-load divisor; this
+			// order comes from the two AddRange calls.
+			this.m_list = new List<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>>(
+				this.m_fullLoad.List.Count + this.m_granularLoad.List.Count
+			);
+			this.m_list.AddRange(this.m_fullLoad.List);
+			this.m_list.AddRange(this.m_granularLoad.List);
+		}
+		#region ILoadDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> Members
 
-        private readonly List<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>> m_list;
-        /// <summary>
-        /// The combined list is built once in the constructor and returned as is, so changes made
-        /// through it are visible to every caller.
-        /// </summary>
-        public IList<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>> List
-        {
-            get { return m_list; }
-        }
+		public IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> FullLoad
+		{
+			[DebuggerStepThrough]
+			get { return this.m_fullLoad; }
+		}
+		public IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> GranularLoad
+		{
+			[DebuggerStepThrough]
+			get { return this.m_granularLoad; }
+		}
+		public IList<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> List
+		{
+			[DebuggerStepThrough]
+			get { return this.m_list; }
+		}
 
-        public IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<ArrayDivisor<SnapshotLoadTypes>, TSecond>>>> GetDivisor(SnapshotLoadTypes loadType)
-        {
-            switch (loadType)
-            {
-                case SnapshotLoadTypes.FullLoad: return FullLoad;
-                case SnapshotLoadTypes.GranularLoad: return GranularLoad;
+		/// <summary>
+		/// Only FullLoad and GranularLoad are handled; any other load type asserts in debug builds
+		/// and throws.
+		/// </summary>
+		public IDivisorValues<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> GetDivisor(SnapshotLoadTypes loadType)
+		{
+			switch (loadType)
+			{
+				case SnapshotLoadTypes.FullLoad:
+					return this.FullLoad;
+				case SnapshotLoadTypes.GranularLoad:
+					return this.GranularLoad;
+			}
 
-                // Only the two listed load types are supported; any other value throws.
-                default: throw new ApplicationException("Wrong logical branch.");
-            }
-        }
-    }
+			Debug.Fail("Wrong logical branch.");
+			throw new ApplicationException("Wrong logical branch.");
+		}
+		#endregion
+
+		/// <summary>
+		/// Initialized with the class, so ModelDivisors.SnapshotLoadTypeDivisors must already be
+		/// usable at that point.
+		/// </summary>
+		public static readonly LoadDivisorValues Instance = new LoadDivisorValues();
+	}
 }

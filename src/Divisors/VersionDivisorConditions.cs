@@ -1,74 +1,100 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Declarations;
 
-namespace Quest.Schema.MSSQL.Interfaces.Divisors {
-	/// <summary>
-	/// Combines each version rule from a holder with one extra condition into a two-part condition,
-	/// then converts it to the target divisor type through the supplied converter.
-	/// </summary>
-	public sealed class VersionDivisorConditions<TFirst, TSecond, TDvsr> :
-		IVersionDivisorConditions<TDvsr>
-		where TFirst : Divisor where TSecond : Divisor {
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private readonly IList<Condition<TDvsr>> m_list;
+namespace Quest.Schema.MSSQL.Interfaces.Divisors
+{
+    internal sealed class VersionDivisorConditions : IVersionDivisorConditions<Common.Interfaces.IntervalDivisor<System.Version>>, IVersionDivisorCommonConditions<Condition<Common.Interfaces.IntervalDivisor<System.Version>>>
+    {
+        private readonly List<Condition<Common.Interfaces.IntervalDivisor<System.Version>>> m_list;
 
-		public VersionDivisorConditions(
-			IVersionDivisorCommonConditions<Condition<TFirst>> holder,
-			Condition<TSecond> condition,
-			Func<TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>, Condition<TDvsr>> converter
-			) {
-			// Each property pairs the holder's rule of the same name with the same extra
-			// condition; the holder and converter are used without null checks.
-			More8 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.More8, condition));
-			More9 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.More9, condition));
-			More10 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.More10, condition));
-			More10R2 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.More10R2, condition));
-			More11 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.More11, condition));
-			Only8 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only8, condition));
-			Only9 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only9, condition));
-			Only10 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only10, condition));
-			Only10R2 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only10R2, condition));
-			Only11 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only11, condition));
-			Only8To9 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only8To9, condition));
-			Only9To10 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only9To10, condition));
-			Only8To10 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only8To10, condition));
-			Only10To10R2 = converter(TwoPartCondition<TFirst, TSecond, TwoPartDivisor<TFirst, TSecond>>.Create(holder.Only10To10R2, condition));
+        #region Instance
+        public static readonly VersionDivisorConditions Instance = new VersionDivisorConditions();
+        #endregion
 
-			// List holds the same instances as the properties, all More rules first and then the
-			// Only rules, so code walking it sees that fixed order.
-			m_list = new List<Condition<TDvsr>> {
-					More8, More9, More10, More10R2, More11,
-					Only8, Only9, Only10, Only10R2, Only11, Only8To9, Only9To10, Only8To10, Only10To10R2
-				};
-		}
+        #region Properties
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> More8 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> More9 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> More10 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> More10R2 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> More11 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only8 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only9 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only10 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only10R2 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only11 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only8To9 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only9To10 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only8To10 { get; private set; }
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> Only10To10R2 { get; private set; }
+        #endregion
 
-		public Condition<TDvsr> More8 { get; private set; }
-		public Condition<TDvsr> More9 { get; private set; }
-		public Condition<TDvsr> More10 { get; private set; }
-		public Condition<TDvsr> More10R2 { get; private set; }
-		public Condition<TDvsr> More11 { get; private set; }
+        #region Private Members
+        private VersionDivisorConditions()
+        {
+            VersionDivisorValues conditionValues = VersionDivisorValues.Instance;
+            this.More8 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.EqualOrMore("More8", conditionValues.v8);
+            this.More9 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.EqualOrMore("More9", conditionValues.v9);
+            this.More10 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.EqualOrMore("More10", conditionValues.v10);
+            this.More10R2 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.EqualOrMore("More10R2", conditionValues.v10R2);
+            this.More11 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.EqualOrMore("More11", conditionValues.v11);
+            this.Only8 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only8", conditionValues.v8, conditionValues.v9);
+            this.Only9 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only9", conditionValues.v9, conditionValues.v10);
+            this.Only10 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only10", conditionValues.v10, conditionValues.v10R2);
+            this.Only10R2 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only10R2", conditionValues.v10R2, conditionValues.v11);
+            // The last range is closed by RightBorder, not by a later version, so anything from
+            // v11 upward counts as Only11 until a newer boundary is added.
+            this.Only11 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only11", conditionValues.v11, VersionDivisorValues.RightBorder);
+            // Despite the name, this spans v8 up to v10, so it covers versions 8 and 9 but not 10,
+            // like the other "To" conditions whose upper bound is the next major value.
+            this.Only8To9 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only8To9", conditionValues.v8, conditionValues.v10);
+            this.Only9To10 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only9To10", conditionValues.v9, conditionValues.v11);
+            this.Only8To10 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only8To10", conditionValues.v8, conditionValues.v11);
+            // The upper bound is v11, so this also covers v10R2, which gives the same range as
+            // Only10 plus Only10R2.
+            this.Only10To10R2 = IntervalCondition<Common.Interfaces.IntervalDivisor<System.Version>>.Only("Only10To10R2", conditionValues.v10, conditionValues.v11);
 
-		public Condition<TDvsr> Only8 { get; private set; }
-		public Condition<TDvsr> Only9 { get; private set; }
-		public Condition<TDvsr> Only10 { get; private set; }
-		public Condition<TDvsr> Only10R2 { get; private set; }
-		public Condition<TDvsr> Only11 { get; private set; }
+            // The list is filled after every property is set; adding a new condition means adding
+            // it here as well, or GetByCodeName and List will never see it.
+            this.m_list = new List<Condition<Common.Interfaces.IntervalDivisor<System.Version>>>();
+            this.m_list.Add(this.More8);
+            this.m_list.Add(this.More9);
+            this.m_list.Add(this.More10);
+            this.m_list.Add(this.More10R2);
+            this.m_list.Add(this.More11);
+            this.m_list.Add(this.Only8);
+            this.m_list.Add(this.Only9);
+            this.m_list.Add(this.Only10);
+            this.m_list.Add(this.Only10R2);
+            this.m_list.Add(this.Only11);
+            this.m_list.Add(this.Only8To9);
+            this.m_list.Add(this.Only9To10);
+            this.m_list.Add(this.Only8To10);
+            this.m_list.Add(this.Only10To10R2);
+        }
+        #endregion
 
-		public Condition<TDvsr> Only8To9 { get; private set; }
-		public Condition<TDvsr> Only9To10 { get; private set; }
-		public Condition<TDvsr> Only8To10 { get; private set; }
-		public Condition<TDvsr> Only10To10R2 { get; private set; }
+        #region IVersionDivisorConditions<Version> Members
+        /// <summary>
+        /// The same mutable list is handed out, so callers can change the shared singleton's
+        /// contents.
+        /// </summary>
+        public IList<Condition<Common.Interfaces.IntervalDivisor<System.Version>>> List
+        {
+            [System.Diagnostics.DebuggerStepThrough]
+            get { return this.m_list; }
+        }
 
-		/// <summary>
-		/// The list is shared, not copied, and is mutable through IList, so changes made by callers
-		/// show up for every reader.
-		/// </summary>
-		public IList<Condition<TDvsr>> List {
-			[DebuggerStepThrough]
-			get { return m_list; }
-		}
-	}
+        /// <summary>
+        /// Matching is exact and case-sensitive, and the first match wins, so code names must stay
+        /// unique. Returns null when nothing matches.
+        /// </summary>
+        public Condition<Common.Interfaces.IntervalDivisor<System.Version>> GetByCodeName(string codeName)
+        {
+            return this.m_list.Find(delegate(Condition<Common.Interfaces.IntervalDivisor<System.Version>> condition)
+            {
+                return condition.CodeName == codeName;
+            });
+        }
+        #endregion
+    }
 }

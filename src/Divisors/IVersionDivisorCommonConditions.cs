@@ -25,13 +25,4 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
 		TCondition More10R2 { get; }
 		IList<TCondition> List { get; }
 	}
-
-	/// <summary>
-	/// Version conditions whose entries are plain conditions; List is redeclared with the concrete
-	/// element type.
-	/// </summary>
-	public interface IVersionDivisorConditions<TDvsr> : IVersionDivisorCommonConditions<Condition<TDvsr>>
-	{
-		new IList<Condition<TDvsr>> List { get; }
-	}
 }
