@@ -43,12 +43,12 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         /// </summary>
         private static Condition<ResultDivisors> Converter(TwoPartCondition<DecDivisors, CompMsgDivisors, TwoPartDivisor<DecDivisors, CompMsgDivisors>> arg)
         {
-            // The cast through object is needed because the first part is typed as a plain
-            // condition over DecDivisors. It throws InvalidCastException if that condition is not
-            // a two-part condition of exactly this shape.
-            var part1 = (TwoPartCondition<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>, DecDivisors>) (object) arg.First;
-            var part2 = (TwoPartCondition<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>) (object) part1.Second;
-            var part3 = (TwoPartCondition<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>) (object) part2.Second;
+            // The first part is typed as a plain condition over DecDivisors. Each cast throws
+            // InvalidCastException if that condition is not a two-part condition of exactly this
+            // shape.
+            var part1 = (TwoPartCondition<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>, DecDivisors>) arg.First;
+            var part2 = (TwoPartCondition<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>>) part1.Second;
+            var part3 = (TwoPartCondition<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>) part2.Second;
 
             Condition<IntervalDivisor<Version>> servVersion = part1.First;
             Condition<ArrayDivisor<ServerEngineEditions>> servEditions = part2.First;

@@ -47,12 +47,12 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         private static Condition<DependDivisor> ConverterMethod(PairedCondition arg)
         {
             // The incoming first part is typed as the combined version-and-edition divisor, so it
-            // is cast through object to reach its two halves; an invalid cast exception follows if
+            // is cast to reach its two halves; an invalid cast exception follows if
             // the condition was built any other way.
-            var condition1 = (TwoPartCondition<VersionDivisor, EditionDivisor, VersionEditionDivisor>)(object)arg.First;
+            var versionAndEdition = (TwoPartCondition<VersionDivisor, EditionDivisor, VersionEditionDivisor>)arg.First;
             // Regroups ((version, edition), load type) into (version, (edition, load type)) so the
             // result matches the DependDivisor nesting that callers of this class expect.
-            return TwoPartCondition<VersionDivisor, EditionLoadTypeDivisor, DependDivisor>.Create(condition1.First, (Condition<EditionLoadTypeDivisor>)TwoPartCondition<EditionDivisor, LoadTypeDivisor, EditionLoadTypeDivisor>.Create(condition1.Second, arg.Second));
+            return TwoPartCondition<VersionDivisor, EditionLoadTypeDivisor, DependDivisor>.Create(versionAndEdition.First, TwoPartCondition<EditionDivisor, LoadTypeDivisor, EditionLoadTypeDivisor>.Create(versionAndEdition.Second, arg.Second));
         }
 
         /// <summary>

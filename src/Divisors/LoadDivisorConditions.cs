@@ -25,10 +25,9 @@ namespace Quest.Schema.MSSQL.Interfaces.Divisors
         /// </summary>
         private static Condition<TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>> ConverterMethod (TwoPartCondition<TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, ArrayDivisor<SnapshotLoadTypes>, TwoPartDivisor<TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>, ArrayDivisor<SnapshotLoadTypes>>> arg)
         {
-            // The double cast goes through object because the compiler cannot relate the generic
-            // types directly; it throws InvalidCastException at run time if arg.First was not
-            // built as a two-part version and edition condition.
-            var first = (TwoPartCondition<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>) (object) arg.First;
+            // The cast throws InvalidCastException at run time if arg.First was not built as a
+            // two-part version and edition condition.
+            var first = (TwoPartCondition<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>>) arg.First;
             return TwoPartCondition<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>, TwoPartDivisor<IntervalDivisor<Version>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>>.Create (first.First, TwoPartCondition<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>, TwoPartDivisor<ArrayDivisor<ServerEngineEditions>, ArrayDivisor<SnapshotLoadTypes>>>.Create (first.Second, arg.Second));
         }
 
