@@ -362,7 +362,7 @@ namespace Quest.Schema.MSSQL.Interfaces
 				static Default()
 				{
 					ms_group = OptionGroups.Snapshot.DefaultInstance;
-					ServerVersion = Options.Create(Options.Indexes.Snapshot.Default.ServerVersion, "ServerVersion", ms_group, platform => Divisors.VersionDivisors.NormalizedValues.v10.Value);
+					ServerVersion = Options.Create(Options.Indexes.Snapshot.Default.ServerVersion, "ServerVersion", ms_group, platform => ((Divisor<Version>)Divisors.VersionDivisors.NormalizedValues.v10).Value);
 					ServerEdition = Options.Create(Options.Indexes.Snapshot.Default.ServerEdition, "ServerEdition", ms_group, platform => ServerEngineEditions.Enterprise);
 					DatabaseCompatibility = Options.Create(Options.Indexes.Snapshot.Default.DatabaseCompatibility, "DatabaseCompatibility", ms_group, platform => (byte)100);
 					ServerCollation = Options.Create(Options.Indexes.Snapshot.Default.ServerCollation, "ServerCollation", ms_group, platform => "SQL_Latin1_General_CP1_CI_AS");

@@ -11,6 +11,6 @@ namespace Quest.Schema.MSSQL.Interfaces.ObjectProperties
         /// <summary>   Полный путь к каталогу полнотекстового поиска по умолчанию. </summary>
         public static readonly PropertyValue<string> DefaultFullTextCatalogPath = new PropertyValue<string>(string.Empty);
         /// <summary>   Список ключевых слов полнотекстовой индексации по умолчанию (список пуст). </summary>
-        public static readonly PropertyValue<SearchLevels> FullTextStopList_OFF = new PropertyValue<SearchLevels>(SearchLevels<string>.Empty);
+        public static readonly PropertyValue<SearchLevels> FullTextStopList_OFF = new PropertyValue<SearchLevels>((SearchLevels)SearchLevels<string>.Empty);
     }
 }
